@@ -17,6 +17,14 @@ namespace OracleToMySQL
 {
     public partial class Manual_Process : Form
     {
+        int values_verify, fn_no, value_verify_stop, stop, Convert_DB_Counter, count_rows, values_tb, Skip_Cons_counter, Defination_counter;
+        string Receiver_lost_connection;
+
+        public Manual_Process()
+        {
+            InitializeComponent();
+        }
+
         private void Btn_Exit_Click(object sender, EventArgs e)
         {
             exit();
@@ -232,6 +240,86 @@ namespace OracleToMySQL
             thread.Start();
             response_wait();
         }
+
+        /*** Lists the tables of the schema, and hands its views on to the conversions.***/
+        public void show_tables()
+        {
+            try
+            {
+                OracleConnection connection = new OracleConnection("Data Source=(DESCRIPTION=(ADDRESS=(PROTOCOL=tcp)(HOST=" + connection_check.Oracle_ServerName_details + ")(PORT=" + connection_check.Oracle_PortNo_details + ")) (CONNECT_DATA=(SERVICE_NAME=" + connection_check.Oracle_Service_name_details + ")));User Id=" + connection_check.Oracle_UserName_details + ";Password=" + connection_check.Oracle_Password_details + ";");
+                connection.Open();
+                OracleCommand cmd = new OracleCommand("SELECT table_name FROM all_tables WHERE owner=:own ORDER BY table_name", connection);
+                cmd.BindByName = true;
+                cmd.Parameters.Add("own", connection_check.Oracle_Schema_name_details);
+                OracleDataReader reader = cmd.ExecuteReader();
+                while (reader.Read())
+                {
+                    string table = reader[0].ToString();
+                    chktb.Invoke((MethodInvoker)delegate { chktb.Items.Add(table); });
+                }
+                reader.Dispose();
+                cmd = new OracleCommand("SELECT view_name FROM all_views WHERE owner=:own ORDER BY view_name", connection);
+                cmd.BindByName = true;
+                cmd.Parameters.Add("own", connection_check.Oracle_Schema_name_details);
+                reader = cmd.ExecuteReader();
+                connection_check.NextFormsArrayList.Clear();
+                while (reader.Read())
+                {
+                    connection_check.NextFormsArrayList.Add(reader[0].ToString());
+                }
+                connection_check.total_views = connection_check.NextFormsArrayList.Count;
+                reader.Dispose();
+                cmd.Dispose();
+                connection.Dispose();
+            }
+            catch (Exception ep)
+            {
+                connection_check.oledbConnection_Exception_message_login = ep.Message;
+            }
+            connection_check.plz_wait_properties = 1;
+        }
+
+        public void response_wait()
+        {
+            Please_Wait pw = new Please_Wait();
+            pw.ShowDialog();
+            pw.Dispose();
+            if (!string.IsNullOrEmpty(connection_check.oledbConnection_Exception_message_login))
+            {
+                MessageBox.Show(connection_check.oledbConnection_Exception_message_login, "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                connection_check.oledbConnection_Exception_message_login = "";
+            }
+        }
+
+        /*** Creates the destination database where it is missing, then converts the checked tables.***/
+        private void btnconvert_Click(object sender, EventArgs e)
+        {
+            if (destdb_name.Text.Trim() == string.Empty)
+            {
+                MessageBox.Show("Please enter destination database name.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            else if (chktb.CheckedItems.Count == 0)
+            {
+                MessageBox.Show("Please select table(s) to convert.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            else
+            {
+                try
+                {
+                    MySqlConnection mySqlCon = new MySqlConnection("server='" + connection_check.mysqlServername_details + "';userid='" + connection_check.mysqlusername_details + "';password='" + connection_check.mysqlpassword_details + "';Port='" + connection_check.mysqlport_details + "';charset=utf8;");
+                    mySqlCon.Open();
+                    new MySqlCommand("CREATE DATABASE IF NOT EXISTS `" + destdb_name.Text.TrimEnd() + "`", mySqlCon).ExecuteNonQuery();
+                    mySqlCon.Close();
+                }
+                catch (MySqlException ex)
+                {
+                    MessageBox.Show(ex.Message, "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
+                }
+                Convert_Database();
+            }
+        }
+
         private void Manual_Process_Load(object sender, EventArgs e)
         {
             

@@ -15,6 +15,14 @@ namespace OracleToMySQL
 {
 	public partial class Manual_Process : Form
 	{
+		/*** Adds a value of the INSERT as a parameter of its command; returns the name that stands for it in the text.***/
+		public string AddValue(MySqlCommand command, string value)
+		{
+			string name = "@p" + command.Parameters.Count;
+			command.Parameters.AddWithValue(name, value);
+			return name;
+		}
+
 		public void skip_index()
 		{
 			try

@@ -15,6 +15,54 @@ namespace OracleToMySQL
 {
     public partial class Manual_Process : Form
     {
+        /*** INTERVAL YEAR TO MONTH columns come as Int64; their OracleIntervalYM values need columns of type ValueType.***/
+        public void Data_table_Datatype_change(ref DataTable dt)
+        {
+            foreach (DataColumn column in dt.Columns)
+            {
+                if (column.DataType == typeof(Int64))
+                {
+                    column.DataType = typeof(ValueType);
+                }
+            }
+        }
+
+        /*** Binary values (BLOB, RAW, BFILE) have no text of their own: they go on as hex literals in columns of type Object, which the INSERT writes unquoted.***/
+        public void PostProcessData(ref DataTable dt)
+        {
+            foreach (DataColumn column in dt.Columns)
+            {
+                if (column.DataType == typeof(byte[]))
+                {
+                    DataTable table = dt.Clone();
+                    foreach (DataColumn binary in table.Columns)
+                    {
+                        if (binary.DataType == typeof(byte[]))
+                        {
+                            binary.DataType = typeof(object);
+                        }
+                    }
+                    foreach (DataRow row in dt.Rows)
+                    {
+                        table.Rows.Add(row.ItemArray);
+                    }
+                    dt = table;
+                    break;
+                }
+            }
+            foreach (DataRow row in dt.Rows)
+            {
+                foreach (DataColumn column in dt.Columns)
+                {
+                    byte[] bytes = row[column] as byte[];
+                    if (bytes != null)
+                    {
+                        row[column] = bytes.Length == 0 ? (object)DBNull.Value : "0x" + BitConverter.ToString(bytes).Replace("-", string.Empty);
+                    }
+                }
+            }
+        }
+
         public void Convert_Database()
         {
             try

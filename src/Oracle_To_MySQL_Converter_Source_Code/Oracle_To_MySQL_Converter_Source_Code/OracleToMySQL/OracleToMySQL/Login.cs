@@ -43,7 +43,7 @@ namespace OracleToMySQL
             
             else if (Oracle_Service_name.Text == string.Empty)
             {
-                MessageBox.Show("Please provide Oracle password.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show("Please provide Oracle Service name.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }   
             else if (Oracle_server_Port_txt.Text == string.Empty)
             {
