@@ -16,6 +16,7 @@ namespace OracleToMySQL
             label1.Text = text;
             Button button1 = new Button();
             button1.Dock = DockStyle.Bottom;
+            button1.Name = "button1";
             button1.Text = "OK";
             button1.Click += delegate { this.Close(); };
             this.AcceptButton = button1;

@@ -45,6 +45,21 @@ namespace OracleToMySQL.Tests
         }
 
         [Fact]
+        public void Contact_and_buy_open_their_dialogs()
+        {
+            Ui.Show(() => new LoginPanel());
+            Form login = Ui.Window("LoginPanel");
+            Ui.Click(login, "Contact");
+            Form contact = Ui.Window("Contact_us");
+            Assert.Equal("Help and Support", Ui.On(contact, () => contact.Text));
+            Ui.Click(contact, "button1");
+            Ui.WaitFor(() => contact.Visible ? null : contact);
+            Ui.Click(login, "button1");
+            Form buy = Ui.Window("BuyNow");
+            Assert.Equal("Order Online", Ui.On(buy, () => buy.Text));
+        }
+
+        [Fact]
         public void An_empty_field_shows_its_message()
         {
             Ui.Show(() => new LoginPanel());

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -47,7 +48,7 @@ namespace OracleToMySQL.Tests
                 if (found != null) return found;
                 Thread.Sleep(100);
             }
-            throw new TimeoutException("Not seen in " + seconds + " s.");
+            throw new TimeoutException("Not seen in " + seconds + " s. Open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Name + ":" + f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f) + (f.Visible ? "+" : "-") + (f.Enabled ? "e" : "d"))));
         }
 
         public static List<Form> Forms()
@@ -130,7 +131,11 @@ namespace OracleToMySQL.Tests
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().Reverse().ToList())
             {
-                On(form, () => form.Dispose());
+                On(form, () =>
+                {
+                    ((EventHandlerList)typeof(Component).GetProperty("Events", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Dispose();
+                    form.Dispose();
+                });
             }
         }
     }
