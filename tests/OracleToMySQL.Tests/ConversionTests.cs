@@ -157,16 +157,7 @@ namespace OracleToMySQL.Tests
         public void Contact_and_buy_open_their_dialogs()
         {
             Form tables = Ui.Tables("rbDefinitionAndData");
-            Ui.Click(tables, "Contact");
-            Form contact = Ui.Window("Contact_us");
-            Assert.Equal("Help and Support", Ui.On(contact, () => contact.Text));
-            Ui.Click(contact, "button1");
-            Ui.WaitFor(() => contact.Visible ? null : contact);
-            Ui.Click(tables, "button3");
-            Form buy = Ui.Window("BuyNow");
-            Assert.Equal("Order Online", Ui.On(buy, () => buy.Text));
-            Ui.Click(buy, "button1");
-            Ui.WaitFor(() => buy.Visible ? null : buy);
+            Ui.ContactAndBuy(tables, "button3");
         }
 
         [Fact]

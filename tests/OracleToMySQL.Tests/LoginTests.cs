@@ -49,14 +49,7 @@ namespace OracleToMySQL.Tests
         {
             Ui.Show(() => new LoginPanel());
             Form login = Ui.Window("LoginPanel");
-            Ui.Click(login, "Contact");
-            Form contact = Ui.Window("Contact_us");
-            Assert.Equal("Help and Support", Ui.On(contact, () => contact.Text));
-            Ui.Click(contact, "button1");
-            Ui.WaitFor(() => contact.Visible ? null : contact);
-            Ui.Click(login, "button1");
-            Form buy = Ui.Window("BuyNow");
-            Assert.Equal("Order Online", Ui.On(buy, () => buy.Text));
+            Ui.ContactAndBuy(login, "button1");
         }
 
         [Fact]

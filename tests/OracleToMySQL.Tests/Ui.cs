@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Xunit;
 
 namespace OracleToMySQL.Tests
 {
@@ -124,6 +125,19 @@ namespace OracleToMySQL.Tests
             CheckedListBox list = Get<CheckedListBox>(tables, "chktb");
             WaitFor(() => list.Items.Count > 0 && Forms().All(f => f.Name != "Please_Wait") ? list : null);
             return tables;
+        }
+
+        // Opens the window's help and support dialog, closes it, then opens its order dialog.
+        public static void ContactAndBuy(Form window, string buy)
+        {
+            Click(window, "Contact");
+            Form contact = Window("Contact_us");
+            Assert.Equal("Help and Support", On(contact, () => contact.Text));
+            Click(contact, "button1");
+            WaitFor(() => contact.Visible ? null : contact);
+            Click(window, buy);
+            Form order = Window("BuyNow");
+            Assert.Equal("Order Online", On(order, () => order.Text));
         }
 
         // Ends the windows a test left open, without the program's exit questions.
