@@ -41,6 +41,18 @@ namespace OracleToMySQL.Tests
         }
 
         [Fact]
+        public void An_oracle_error_while_listing_the_tables_is_shown()
+        {
+            Ui.Login("hr");
+            Form rules = Ui.Window("Conversion_Rule");
+            connection_check.Oracle_Password_details = "wrong";
+            Ui.Click(rules, "btnnext");
+            Assert.Contains("Access denied for user 'hr'", Ui.Answer("OK"));
+            Form tables = Ui.Window("Manual_Process");
+            Assert.Equal(0, Ui.On(tables, () => Ui.Get<CheckedListBox>(tables, "chktb").Items.Count));
+        }
+
+        [Fact]
         public void Definitions_and_data_convert_tables_views_keys_indexes_and_ten_rows()
         {
             Form tables = Ui.Tables("rbDefinitionAndData");

@@ -127,7 +127,7 @@ namespace OracleToMySQL.Tests
             return tables;
         }
 
-        // Opens the window's help and support dialog, closes it, then opens its order dialog.
+        // Opens and closes the window's help and support dialog, then its order dialog.
         public static void ContactAndBuy(Form window, string buy)
         {
             Click(window, "Contact");
@@ -138,6 +138,8 @@ namespace OracleToMySQL.Tests
             Click(window, buy);
             Form order = Window("BuyNow");
             Assert.Equal("Order Online", On(order, () => order.Text));
+            Click(order, "button1");
+            WaitFor(() => order.Visible ? null : order);
         }
 
         // Ends the windows a test left open, without the program's exit questions.
