@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Windows.Forms;
 using System.Threading;
 using System.Data.OleDb;
@@ -248,28 +249,10 @@ namespace OracleToMySQL
             {
                 OracleConnection connection = new OracleConnection("Data Source=(DESCRIPTION=(ADDRESS=(PROTOCOL=tcp)(HOST=" + connection_check.Oracle_ServerName_details + ")(PORT=" + connection_check.Oracle_PortNo_details + ")) (CONNECT_DATA=(SERVICE_NAME=" + connection_check.Oracle_Service_name_details + ")));User Id=" + connection_check.Oracle_UserName_details + ";Password=" + connection_check.Oracle_Password_details + ";");
                 connection.Open();
-                OracleCommand cmd = new OracleCommand("SELECT table_name FROM all_tables WHERE owner=:own ORDER BY table_name", connection);
-                cmd.BindByName = true;
-                cmd.Parameters.Add("own", connection_check.Oracle_Schema_name_details);
-                OracleDataReader reader = cmd.ExecuteReader();
-                while (reader.Read())
-                {
-                    string table = reader[0].ToString();
-                    chktb.Invoke((MethodInvoker)delegate { chktb.Items.Add(table); });
-                }
-                reader.Dispose();
-                cmd = new OracleCommand("SELECT view_name FROM all_views WHERE owner=:own ORDER BY view_name", connection);
-                cmd.BindByName = true;
-                cmd.Parameters.Add("own", connection_check.Oracle_Schema_name_details);
-                reader = cmd.ExecuteReader();
-                connection_check.NextFormsArrayList.Clear();
-                while (reader.Read())
-                {
-                    connection_check.NextFormsArrayList.Add(reader[0].ToString());
-                }
+                ArrayList tables = names_of("SELECT table_name FROM all_tables WHERE owner=:own ORDER BY table_name", connection);
+                chktb.Invoke((MethodInvoker)delegate { chktb.Items.AddRange(tables.ToArray()); });
+                connection_check.NextFormsArrayList = names_of("SELECT view_name FROM all_views WHERE owner=:own ORDER BY view_name", connection);
                 connection_check.total_views = connection_check.NextFormsArrayList.Count;
-                reader.Dispose();
-                cmd.Dispose();
                 connection.Dispose();
             }
             catch (Exception ep)
@@ -277,6 +260,23 @@ namespace OracleToMySQL
                 connection_check.oledbConnection_Exception_message_login = ep.Message;
             }
             connection_check.plz_wait_properties = 1;
+        }
+
+        /*** The names that a query lists for the schema.***/
+        private ArrayList names_of(string query, OracleConnection connection)
+        {
+            OracleCommand cmd = new OracleCommand(query, connection);
+            cmd.BindByName = true;
+            cmd.Parameters.Add("own", connection_check.Oracle_Schema_name_details);
+            OracleDataReader reader = cmd.ExecuteReader();
+            ArrayList names = new ArrayList();
+            while (reader.Read())
+            {
+                names.Add(reader[0].ToString());
+            }
+            reader.Dispose();
+            cmd.Dispose();
+            return names;
         }
 
         public void response_wait()
