@@ -61,7 +61,7 @@ namespace OracleToMySQL.Tests
             Assert.Equal("DEPARTMENTS EMPLOYEES EMP_VIEW PROJECTS", Tables("hr_full"));
             Assert.Equal("EMP_ID:double:NO FIRST_NAME:varchar(20):YES LAST_NAME:varchar(25):NO HIRE_DATE:datetime:YES SALARY:double:YES DEPT_ID:double:YES NOTES:longtext:YES",
                 string.Join(" ", Db.Column("SELECT CONCAT(COLUMN_NAME, ':', COLUMN_TYPE, ':', IS_NULLABLE) FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = 'hr_full' AND TABLE_NAME = 'EMPLOYEES' ORDER BY ORDINAL_POSITION")));
-            Assert.Equal("DEPARTMENTS.dept_location_ix(LOCATION/255) DEPARTMENTS.dept_name_uq!(DEPT_NAME) DEPARTMENTS.PRIMARY!(DEPT_ID) "
+            Assert.Equal("DEPARTMENTS.dept_location_ix(LOCATION/255) DEPARTMENTS.dept_name_uq!(DEPT_NAME) DEPARTMENTS.dept_place_ix(LOCATION/255,DEPT_NAME) DEPARTMENTS.PRIMARY!(DEPT_ID) "
                 + "EMPLOYEES.EMP_DEPT_FK(DEPT_ID) EMPLOYEES.emp_name_ix(LAST_NAME,FIRST_NAME) EMPLOYEES.PRIMARY!(EMP_ID) PROJECTS.PRIMARY!(PROJ_ID)", Keys("hr_full"));
             Assert.Equal("EMP_DEPT_FK EMPLOYEES DEPARTMENTS", Db.Value("SELECT CONCAT(CONSTRAINT_NAME, ' ', TABLE_NAME, ' ', REFERENCED_TABLE_NAME) FROM information_schema.REFERENTIAL_CONSTRAINTS WHERE CONSTRAINT_SCHEMA = 'hr_full'"));
 
@@ -82,7 +82,7 @@ namespace OracleToMySQL.Tests
             Assert.Equal("Oracle to MySQL Conversion completed Successfully.", Convert(Ui.Tables("rbDefinitionOnly"), "hr_definitions"));
 
             Assert.Equal("DEPARTMENTS EMPLOYEES", Tables("hr_definitions"));
-            Assert.Equal("DEPARTMENTS.dept_location_ix(LOCATION/255) DEPARTMENTS.dept_name_uq!(DEPT_NAME) DEPARTMENTS.PRIMARY!(DEPT_ID) "
+            Assert.Equal("DEPARTMENTS.dept_location_ix(LOCATION/255) DEPARTMENTS.dept_name_uq!(DEPT_NAME) DEPARTMENTS.dept_place_ix(LOCATION/255,DEPT_NAME) DEPARTMENTS.PRIMARY!(DEPT_ID) "
                 + "EMPLOYEES.EMP_DEPT_FK(DEPT_ID) EMPLOYEES.emp_name_ix(LAST_NAME,FIRST_NAME) EMPLOYEES.PRIMARY!(EMP_ID)", Keys("hr_definitions"));
             Assert.Equal("0", Db.Value("SELECT COUNT(*) FROM hr_definitions.EMPLOYEES"));
             Assert.Equal("0", Db.Value("SELECT COUNT(*) FROM hr_definitions.DEPARTMENTS"));
