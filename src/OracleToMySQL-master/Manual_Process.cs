@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Runtime.InteropServices;
+using System.Runtime.Remoting.Metadata.W3cXsd2001;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -1229,7 +1230,7 @@ namespace OracleToMySQL
 													}
 													else
 													{
-														text18 = text18 + " " + AddValue(mySqlCommand8, text19) + ",";
+														text18 = text18 + " " + AddValue(mySqlCommand8, SoapHexBinary.Parse(text19.Substring(2)).Value) + ",";
 													}
 												}
 												else if (dataColumn.DataType.Name == "DateTime" && text19.Contains("12:00:00"))

@@ -99,6 +99,7 @@ namespace OracleToMySQL.Tests
             Assert.Equal("10", Db.Value("SELECT COUNT(*) FROM hr_skip.EMPLOYEES"));
             Assert.Equal("1|King|2003-06-17 00:00:00|24000.5|Says \"hi\" and it's fine", Db.Value("SELECT CONCAT_WS('|', EMP_ID, LAST_NAME, HIRE_DATE, SALARY, NOTES) FROM hr_skip.EMPLOYEES WHERE EMP_ID = 1"));
             Assert.Equal("2005-09-21 13:45:10|C:\\temp", Db.Value("SELECT CONCAT_WS('|', HIRE_DATE, NOTES) FROM hr_skip.EMPLOYEES WHERE EMP_ID = 2"));
+            Assert.Equal("125000.75|89504E47", Db.Value("SELECT CONCAT_WS('|', BUDGET, HEX(LOGO)) FROM hr_skip.PROJECTS"));
         }
 
         [Fact]

@@ -27,7 +27,7 @@ namespace OracleToMySQL
             }
         }
 
-        /*** Binary values (BLOB, RAW, BFILE) have no text of their own: they go on as hex literals in columns of type Object, which the INSERT writes unquoted.***/
+        /*** Binary values (BLOB, RAW, BFILE) have no text of their own: they go on as hex literals in columns of type Object, which the INSERT writes unquoted, or hands on as bytes where it takes parameters.***/
         public void PostProcessData(ref DataTable dt)
         {
             foreach (DataColumn column in dt.Columns)
