@@ -19,7 +19,7 @@ namespace OracleToMySQL
     public partial class Manual_Process : Form
     {
         int values_verify, fn_no, value_verify_stop, stop, Convert_DB_Counter, count_rows, values_tb, Skip_Cons_counter, Defination_counter;
-        string Receiver_lost_connection;
+        string Receiver_lost_connection, Conversion_errors;
 
         public Manual_Process()
         {

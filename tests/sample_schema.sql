@@ -59,3 +59,6 @@ GRANT SELECT, SHOW VIEW ON HR.* TO 'hr'@'localhost';
 GRANT SELECT ON orcl.* TO 'hr'@'localhost';
 CREATE USER IF NOT EXISTS 'converter'@'localhost' IDENTIFIED BY 'converter';
 GRANT ALL PRIVILEGES ON *.* TO 'converter'@'localhost';
+-- A MySQL account that may make tables but not fill them.
+CREATE USER IF NOT EXISTS 'definer'@'localhost' IDENTIFIED BY 'definer';
+GRANT CREATE, ALTER, INDEX, REFERENCES ON *.* TO 'definer'@'localhost';

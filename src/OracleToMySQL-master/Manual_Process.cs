@@ -1417,16 +1417,19 @@ namespace OracleToMySQL
 											}
 											catch (MySqlException myex)
 											{
+												Conversion_failed(list[l], myex);
 												if (myex.Number == 1042 || myex.Number == 0 || myex.Number == 1149 || myex.Number == 1146)
 												{
 													Receiver_lost_connection = "1042";
 												}
 											}
-											catch (OracleException)
+											catch (OracleException ex)
 											{
+												Conversion_failed(list[l], ex);
 											}
-											catch
+											catch (Exception ex)
 											{
+												Conversion_failed(list[l], ex);
 											}
 											text18 = string.Empty;
 											break;
@@ -1449,28 +1452,34 @@ namespace OracleToMySQL
 							}
 							label4.Text = "";
 						}
-						catch (OracleException)
+						catch (OracleException ex)
 						{
+							Conversion_failed(list[l], ex);
 						}
 						catch (MySqlException myex)
 						{
+							Conversion_failed(list[l], myex);
 							if (myex.Number == 1042 || myex.Number == 0 || myex.Number == 1149 || myex.Number == 1146)
 							{
 								Receiver_lost_connection = "1042";
 							}
 						}
-						catch
+						catch (Exception ex)
 						{
+							Conversion_failed(list[l], ex);
 						}
 					}
-					catch (OracleException)
+					catch (OracleException ex)
 					{
+						Conversion_failed(list[l], ex);
 					}
-					catch (MySqlException)
+					catch (MySqlException ex)
 					{
+						Conversion_failed(list[l], ex);
 					}
-					catch
+					catch (Exception ex)
 					{
+						Conversion_failed(list[l], ex);
 					}
 					dataTable.Clear();
 					dataTable.Dispose();
@@ -1601,6 +1610,7 @@ namespace OracleToMySQL
 			}
 			catch (MySqlException myex)
 			{
+				Conversion_failed(destdb_name.Text.TrimEnd(), myex);
 				if (myex.Number == 1042 || myex.Number == 0 || myex.Number == 1149 || myex.Number == 1146)
 				{
 					Receiver_lost_connection = "1042";
@@ -1618,8 +1628,9 @@ namespace OracleToMySQL
 				Table_Count.Text = "";
 				label4.Text = "";
 			}
-			catch
+			catch (Exception ex)
 			{
+				Conversion_failed(destdb_name.Text.TrimEnd(), ex);
 				Application.UseWaitCursor = false;
 				Skip_Cons_counter = 0;
 				progressBar1.Hide();

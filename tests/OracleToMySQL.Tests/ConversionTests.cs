@@ -102,6 +102,25 @@ namespace OracleToMySQL.Tests
             Assert.Equal("125000.75|89504E47", Db.Value("SELECT CONCAT_WS('|', BUDGET, HEX(LOGO)) FROM hr_skip.PROJECTS"));
         }
 
+        // A table that stands already, and rows that the MySQL account may not insert, are named in the closing message.
+        [Theory]
+        [InlineData("rbDefinitionOnly", "DEPARTMENTS: Table 'DEPARTMENTS' already exists\n")]
+        [InlineData("rbDefinitionAndData", "DEPARTMENTS: Table 'DEPARTMENTS' already exists\nEMPLOYEES: INSERT command denied to user 'definer'@'localhost' for table `hr_refused`.`EMPLOYEES`\n"
+            + "PROJECTS: INSERT command denied to user 'definer'@'localhost' for table `hr_refused`.`PROJECTS`\nEMP_VIEW: INSERT command denied to user 'definer'@'localhost' for table `hr_refused`.`EMP_VIEW`\n")]
+        public void What_MySQL_refuses_is_reported_at_the_end(string rule, string refused)
+        {
+            Form tables = Ui.Tables(rule);
+            Db.Column("DROP DATABASE IF EXISTS `hr_refused`");
+            Db.Column("CREATE DATABASE `hr_refused`");
+            Db.Column("CREATE TABLE `hr_refused`.`DEPARTMENTS` (ID INT)");
+            connection_check.mysqlusername_details = "definer";
+            connection_check.mysqlpassword_details = "definer";
+            Ui.Click(tables, "button1");
+            Ui.Type(tables, "destdb_name", "hr_refused");
+            Ui.Click(tables, "btnconvert");
+            Assert.Equal("Oracle to MySQL Conversion completed with errors:\n" + refused, Ui.Answer("OK"));
+        }
+
         [Fact]
         public void An_empty_destination_or_no_ticked_table_converts_nothing()
         {

@@ -897,28 +897,34 @@ namespace OracleToMySQL
                                 break;
                             }
                         }
-                        catch (OracleException)
+                        catch (OracleException ex)
                         {
+                            Conversion_failed(tables[i], ex);
                         }
                         catch (MySqlException mysqlEx)
                         {
+                            Conversion_failed(tables[i], mysqlEx);
                             if (mysqlEx.Number == 1042 || mysqlEx.Number == 0 || mysqlEx.Number == 1149 || mysqlEx.Number == 1146)//lost connection to mysql with 1042 etc no. may be without connection means connection has lost 
                             {
                                 Receiver_lost_connection = "1042";
                             }
                         }
-                        catch
+                        catch (Exception ex)
                         {
+                            Conversion_failed(tables[i], ex);
                         }
                     }
-                    catch (OracleException)
+                    catch (OracleException ex)
                     {
+                        Conversion_failed(tables[i], ex);
                     }
-                    catch (MySqlException)
+                    catch (MySqlException ex)
                     {
+                        Conversion_failed(tables[i], ex);
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        Conversion_failed(tables[i], ex);
                     }
                     tabSchema.Clear();
                     tabSchema.Dispose();
@@ -1031,6 +1037,7 @@ namespace OracleToMySQL
             }
             catch (MySqlException mysqlEx)
             {
+                Conversion_failed(destdb_name.Text.TrimEnd(), mysqlEx);
                 if (mysqlEx.Number == 1042 || mysqlEx.Number == 0 || mysqlEx.Number == 1149 || mysqlEx.Number == 1146)//lost connection to mysql with 1042 etc no. may be without connection means connection has lost 
                 {
                     Receiver_lost_connection = "1042";
@@ -1047,8 +1054,9 @@ namespace OracleToMySQL
                 Table_Count.Text = "";
                 label4.Text = "";
             }
-            catch
+            catch (Exception ex)
             {
+                Conversion_failed(destdb_name.Text.TrimEnd(), ex);
                 Application.UseWaitCursor = false; Defination_counter = 0;
                 progressBar1.Hide();
                 progressBar2.Hide();

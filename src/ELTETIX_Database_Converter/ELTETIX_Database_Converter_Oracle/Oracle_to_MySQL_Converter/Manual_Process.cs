@@ -63,6 +63,16 @@ namespace OracleToMySQL
             }
         }
 
+        /*** Keeps what the servers refused, once each, for the closing message.***/
+        void Conversion_failed(string name, Exception ex)
+        {
+            string line = name + ": " + ex.Message + "\n";
+            if (Conversion_errors == null || !Conversion_errors.Contains(line))
+            {
+                Conversion_errors += line;
+            }
+        }
+
         public void Convert_Database()
         {
             try
@@ -1564,15 +1574,16 @@ namespace OracleToMySQL
                                             catch (MySqlException b)
                                             {
                                                 myDataCmd.Dispose();
+                                                Conversion_failed(p_list[q_list], b);
                                                 if (b.Number == 1042 || b.Number == 0 || b.Number == 1149 || b.Number == 1146)
                                                 {
                                                     Receiver_lost_connection = "1042";
                                                 }
                                             }
-                                            catch (OracleException ex1) { }
-                                            catch
+                                            catch (OracleException ex1) { Conversion_failed(p_list[q_list], ex1); }
+                                            catch (Exception ex2)
                                             {
-
+                                                Conversion_failed(p_list[q_list], ex2);
                                             }
                                             insertDataCmd = string.Empty;
 
@@ -1600,20 +1611,21 @@ namespace OracleToMySQL
 
                         catch (OracleException ec)
                         {
-
+                            Conversion_failed(p_list[q_list], ec);
                         }
                         catch (MySqlException exx)
                         {
+                            Conversion_failed(p_list[q_list], exx);
                             if (exx.Number == 1042 || exx.Number == 0 || exx.Number == 1149 || exx.Number == 1146)
                             {
                                 Receiver_lost_connection = "1042";
                             }
                         }
-                        catch { }
+                        catch (Exception exc) { Conversion_failed(p_list[q_list], exc); }
                     }
-                    catch (OracleException ex) { }
-                    catch (MySqlException exe) { }
-                    catch { }
+                    catch (OracleException ex) { Conversion_failed(p_list[q_list], ex); }
+                    catch (MySqlException exe) { Conversion_failed(p_list[q_list], exe); }
+                    catch (Exception exc) { Conversion_failed(p_list[q_list], exc); }
 
 
                     dt.Clear();
@@ -1753,6 +1765,7 @@ namespace OracleToMySQL
             }
             catch (MySqlException s)
             {
+                Conversion_failed(destdb_name.Text.TrimEnd(), s);
                 if (s.Number == 1042 || s.Number == 0 || s.Number == 1149 || s.Number == 1146)
                 {
                     Receiver_lost_connection = "1042";
@@ -1773,8 +1786,9 @@ namespace OracleToMySQL
                 Table_Count.Text = "";
                 label4.Text = "";
             }
-            catch
+            catch (Exception s)
             {
+                Conversion_failed(destdb_name.Text.TrimEnd(), s);
                 Application.UseWaitCursor = false;
                 progressBar1.Hide();
                 progressBar2.Hide();
@@ -1804,6 +1818,10 @@ namespace OracleToMySQL
                 MessageBox.Show("Database Connection with destination technology has been interrupted or closed. Please check your connection details and try again.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 Receiver_lost_connection = string.Empty;
             }
+            else if (!string.IsNullOrEmpty(Conversion_errors))
+            {
+                MessageBox.Show("Oracle to MySQL Conversion completed with errors:\n" + Conversion_errors, "Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
             else
             {
                 MessageBox.Show("Oracle to MySQL Conversion completed Successfully.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -1817,6 +1835,7 @@ namespace OracleToMySQL
             Skip_Cons_counter = 0;
             Defination_counter = 0;
             Receiver_lost_connection = "";
+            Conversion_errors = "";
             value_verify_stop = 0;
             stop = 0;
             fn_no = 0;
