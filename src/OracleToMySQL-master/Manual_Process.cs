@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Runtime.Remoting.Metadata.W3cXsd2001;
@@ -1171,7 +1172,7 @@ namespace OracleToMySQL
 											string text19 = "";
 											foreach (DataColumn dataColumn in dataTable.Columns)
 											{
-												text19 = dataRow3[dataColumn].ToString();
+												text19 = Convert.ToString(dataRow3[dataColumn], CultureInfo.InvariantCulture);
 												text19 = text19.TrimEnd(new char[0]);
 												if (dataColumn.DataType.Name == "String")
 												{
@@ -1244,7 +1245,7 @@ namespace OracleToMySQL
 													{
 														try
 														{
-															DateTime v = DateTime.Parse(text19);
+															DateTime v = DateTime.Parse(text19, CultureInfo.InvariantCulture);
 															text19 = v.ToString("yyyy-MM-dd");
 															string text20 = v.ToString("HH:mm:ss");
 															string[] array5 = text19.Split(new char[]
@@ -1282,7 +1283,7 @@ namespace OracleToMySQL
 													{
 														try
 														{
-															DateTime v2 = DateTime.Parse(text19);
+															DateTime v2 = DateTime.Parse(text19, CultureInfo.InvariantCulture);
 															string str = v2.ToString("yyyy-MM-dd");
 															string[] array6 = str.Split(new char[]
 															{

@@ -1,6 +1,8 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -100,6 +102,28 @@ namespace OracleToMySQL.Tests
             Assert.Equal("1|King|2003-06-17 00:00:00|24000.5|Says \"hi\" and it's fine", Db.Value("SELECT CONCAT_WS('|', EMP_ID, LAST_NAME, HIRE_DATE, SALARY, NOTES) FROM hr_skip.EMPLOYEES WHERE EMP_ID = 1"));
             Assert.Equal("2005-09-21 13:45:10|C:\\temp", Db.Value("SELECT CONCAT_WS('|', HIRE_DATE, NOTES) FROM hr_skip.EMPLOYEES WHERE EMP_ID = 2"));
             Assert.Equal("125000.75|89504E47", Db.Value("SELECT CONCAT_WS('|', BUDGET, HEX(LOGO)) FROM hr_skip.PROJECTS"));
+        }
+
+        [Theory]
+        [InlineData("rbDefinitionAndData")]
+        [InlineData("rbSkipIndex")]
+        public void Fractions_keep_their_value_where_the_decimal_separator_is_a_comma(string rule)
+        {
+            Db.Column("DROP DATABASE IF EXISTS `hr_comma`");
+            Form tables = Ui.Tables(rule);
+            Ui.Click(tables, "button1");
+            Ui.Type(tables, "destdb_name", "hr_comma");
+            Button convert = Ui.Get<Button>(tables, "btnconvert");
+            tables.BeginInvoke((Action)(() =>
+            {
+                CultureInfo before = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                try { convert.PerformClick(); }
+                finally { Thread.CurrentThread.CurrentCulture = before; }
+            }));
+            Assert.Equal("Oracle to MySQL Conversion completed Successfully.", Ui.Answer("OK"));
+            Assert.Equal("24000.5|2003-06-17 00:00:00", Db.Value("SELECT CONCAT_WS('|', SALARY, HIRE_DATE) FROM hr_comma.EMPLOYEES WHERE EMP_ID = 1"));
+            Assert.Equal("125000.75", Db.Value("SELECT BUDGET FROM hr_comma.PROJECTS"));
         }
 
         // A table that stands already, and rows that the MySQL account may not insert, are named in the closing message.

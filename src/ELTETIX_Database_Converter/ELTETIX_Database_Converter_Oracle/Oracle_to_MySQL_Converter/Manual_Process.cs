@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Collections;
 using System.Windows.Forms;
 using Oracle.DataAccess.Client;
@@ -1322,7 +1323,7 @@ namespace OracleToMySQL
 
                                             foreach (DataColumn theDataColumn in dt.Columns)
                                             {
-                                                myColValue = dr[theDataColumn].ToString();
+                                                myColValue = Convert.ToString(dr[theDataColumn], CultureInfo.InvariantCulture);
                                                 myColValue = myColValue.TrimEnd();
 
                                                 myColValue = myColValue.Replace("'", "''");
@@ -1402,7 +1403,7 @@ namespace OracleToMySQL
                                                     {
                                                         try
                                                         {
-                                                            DateTime dtt = DateTime.Parse(myColValue);
+                                                            DateTime dtt = DateTime.Parse(myColValue, CultureInfo.InvariantCulture);
                                                             myColValue = dtt.ToString("yyyy-MM-dd");
                                                             string innertime = dtt.ToString("HH:mm:ss");
                                                             string[] array = myColValue.Split('-');
@@ -1437,7 +1438,7 @@ namespace OracleToMySQL
                                                     {
                                                         try
                                                         {
-                                                            DateTime dtt = DateTime.Parse(myColValue);
+                                                            DateTime dtt = DateTime.Parse(myColValue, CultureInfo.InvariantCulture);
                                                             string datestring = dtt.ToString("yyyy-MM-dd");
                                                             string[] array = datestring.Split('-');
                                                             int value = int.Parse(array[0]);
