@@ -482,7 +482,7 @@ namespace OracleToMySQL
 						}
 						while (list5.Contains("binary_integer"))
 						{
-							int index25 = list5.IndexOf("binary_double");
+							int index25 = list5.IndexOf("binary_integer");
 							list5.RemoveAt(index25);
 							list5.Insert(index25, "text");
 						}

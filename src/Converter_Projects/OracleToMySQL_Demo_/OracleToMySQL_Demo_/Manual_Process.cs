@@ -475,7 +475,7 @@ namespace OracleToMySQL
                         }
                         for (; datatype.Contains("binary_integer"); )
                         {
-                            int index = datatype.IndexOf("binary_double");
+                            int index = datatype.IndexOf("binary_integer");
                             datatype.RemoveAt(index);
                             datatype.Insert(index, "text");
                         }

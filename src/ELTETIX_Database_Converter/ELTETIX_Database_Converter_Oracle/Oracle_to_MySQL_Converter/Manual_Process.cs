@@ -654,7 +654,7 @@ namespace OracleToMySQL
 
                         while (datatypelist.Contains("binary_integer"))
                         {
-                            int index25 = datatypelist.IndexOf("binary_double");
+                            int index25 = datatypelist.IndexOf("binary_integer");
                             datatypelist.RemoveAt(index25);
                             datatypelist.Insert(index25, "text");
                         }
