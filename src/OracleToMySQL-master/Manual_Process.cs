@@ -1034,6 +1034,7 @@ namespace OracleToMySQL
 							if (value_verify_stop == 1)
 							{
 								value_verify_stop = 0;
+								count_rows = 0;
 								break;
 							}
 							progressBar2.Minimum = 0;
