@@ -64,8 +64,10 @@ namespace OracleToMySQL
                 {
                     this.MySql_auth();
                 }
-                catch
-                { }
+                catch (Exception ec)
+                {
+                    MessageBox.Show(ec.Message);
+                }
             }
         }
         public void Oracle_connection()
@@ -186,7 +188,7 @@ namespace OracleToMySQL
                 if (mrd.Read())
                 {
                     version = mrd[0].ToString();
-                    version = version.Remove(1);
+                    version = version.Split('.')[0];
 
                 }
                 mySQLConnection.Close();
