@@ -247,13 +247,14 @@ namespace OracleToMySQL
         {
             try
             {
-                OracleConnection connection = new OracleConnection("Data Source=(DESCRIPTION=(ADDRESS=(PROTOCOL=tcp)(HOST=" + connection_check.Oracle_ServerName_details + ")(PORT=" + connection_check.Oracle_PortNo_details + ")) (CONNECT_DATA=(SERVICE_NAME=" + connection_check.Oracle_Service_name_details + ")));User Id=" + connection_check.Oracle_UserName_details + ";Password=" + connection_check.Oracle_Password_details + ";");
-                connection.Open();
-                ArrayList tables = names_of("SELECT table_name FROM all_tables WHERE owner=:own ORDER BY table_name", connection);
-                chktb.Invoke((MethodInvoker)delegate { chktb.Items.AddRange(tables.ToArray()); });
-                connection_check.NextFormsArrayList = names_of("SELECT view_name FROM all_views WHERE owner=:own ORDER BY view_name", connection);
-                connection_check.total_views = connection_check.NextFormsArrayList.Count;
-                connection.Dispose();
+                using (OracleConnection connection = new OracleConnection("Data Source=(DESCRIPTION=(ADDRESS=(PROTOCOL=tcp)(HOST=" + connection_check.Oracle_ServerName_details + ")(PORT=" + connection_check.Oracle_PortNo_details + ")) (CONNECT_DATA=(SERVICE_NAME=" + connection_check.Oracle_Service_name_details + ")));User Id=" + connection_check.Oracle_UserName_details + ";Password=" + connection_check.Oracle_Password_details + ";"))
+                {
+                    connection.Open();
+                    ArrayList tables = names_of("SELECT table_name FROM all_tables WHERE owner=:own ORDER BY table_name", connection);
+                    chktb.Invoke((MethodInvoker)delegate { chktb.Items.AddRange(tables.ToArray()); });
+                    connection_check.NextFormsArrayList = names_of("SELECT view_name FROM all_views WHERE owner=:own ORDER BY view_name", connection);
+                    connection_check.total_views = connection_check.NextFormsArrayList.Count;
+                }
             }
             catch (Exception ep)
             {
@@ -306,10 +307,11 @@ namespace OracleToMySQL
             {
                 try
                 {
-                    MySqlConnection mySqlCon = new MySqlConnection("server='" + connection_check.mysqlServername_details + "';userid='" + connection_check.mysqlusername_details + "';password='" + connection_check.mysqlpassword_details + "';Port='" + connection_check.mysqlport_details + "';charset=utf8;");
-                    mySqlCon.Open();
-                    new MySqlCommand("CREATE DATABASE IF NOT EXISTS `" + destdb_name.Text.TrimEnd() + "`", mySqlCon).ExecuteNonQuery();
-                    mySqlCon.Close();
+                    using (MySqlConnection mySqlCon = new MySqlConnection("server='" + connection_check.mysqlServername_details + "';userid='" + connection_check.mysqlusername_details + "';password='" + connection_check.mysqlpassword_details + "';Port='" + connection_check.mysqlport_details + "';charset=utf8;"))
+                    {
+                        mySqlCon.Open();
+                        new MySqlCommand("CREATE DATABASE IF NOT EXISTS `" + destdb_name.Text.TrimEnd() + "`", mySqlCon).ExecuteNonQuery();
+                    }
                 }
                 catch (MySqlException ex)
                 {

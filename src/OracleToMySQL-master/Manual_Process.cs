@@ -27,16 +27,18 @@ namespace OracleToMySQL
 
 		public void skip_index()
 		{
+			OracleConnection oracleConnection = null;
+			MySqlConnection mySqlConnection = null;
 			try
 			{
 				Table_Count.Visible = true;
 				lblProg.Visible = true;
 				label4.Visible = true;
 				string text = "Data Source=(DESCRIPTION=(ADDRESS=(PROTOCOL=tcp)(HOST=" + connection_check.Oracle_ServerName_details + ")(PORT=" + connection_check.Oracle_PortNo_details + ")) (CONNECT_DATA=(SERVICE_NAME=" + connection_check.Oracle_Service_name_details + ")));User Id=" + connection_check.Oracle_UserName_details + ";Password=" + connection_check.Oracle_Password_details + ";";
-				OracleConnection oracleConnection = new OracleConnection(text);
+				oracleConnection = new OracleConnection(text);
 				oracleConnection.Open();
 				string text2 = "server='" + connection_check.mysqlServername_details + "';userid='" + connection_check.mysqlusername_details + "';password='" + connection_check.mysqlpassword_details + "';Port='" + connection_check.mysqlport_details + "';charset=utf8;Connection LifeTime=0;";
-				MySqlConnection mySqlConnection = new MySqlConnection(text2);
+				mySqlConnection = new MySqlConnection(text2);
 				mySqlConnection.Open();
 				List<string> list = new List<string>();
 				list.Clear();
@@ -177,6 +179,8 @@ namespace OracleToMySQL
 								list4.Add(oracleDataReader[3].ToString());
 								list4 = list4.ConvertAll((string x) => x.ToLower());
 							}
+							oracleDataReader.Dispose();
+							oracleCommand0.Dispose();
 
 							for (int i = 0; i < list4.Count; i++)
 							{
@@ -1030,11 +1034,11 @@ namespace OracleToMySQL
 							}
 							catch
 							{
+								count_rows = 0;
 							}
 							if (value_verify_stop == 1)
 							{
 								value_verify_stop = 0;
-								count_rows = 0;
 								break;
 							}
 							progressBar2.Minimum = 0;
@@ -1645,6 +1649,11 @@ namespace OracleToMySQL
 				lblProg.Text = "";
 				Table_Count.Text = "";
 				label4.Text = "";
+			}
+			finally
+			{
+				if (oracleConnection != null) oracleConnection.Dispose();
+				if (mySqlConnection != null) mySqlConnection.Dispose();
 			}
 		}
 

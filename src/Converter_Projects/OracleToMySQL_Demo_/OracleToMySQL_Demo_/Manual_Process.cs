@@ -14,16 +14,18 @@ namespace OracleToMySQL
     {
         public void defination_only()
         {
+            OracleConnection oracleConn = null;
+            MySqlConnection mySqlCon = null;
             try
             {
                 Table_Count.Visible = true;
                 lblProg.Visible = true;
                 label4.Visible = true;
                 string ConnectionString = "Data Source=(DESCRIPTION=(ADDRESS=(PROTOCOL=tcp)(HOST=" + connection_check.Oracle_ServerName_details + ")(PORT=" + connection_check.Oracle_PortNo_details + ")) (CONNECT_DATA=(SERVICE_NAME=" + connection_check.Oracle_Service_name_details + ")));User Id=" + connection_check.Oracle_UserName_details + ";Password=" + connection_check.Oracle_Password_details + ";";
-                OracleConnection oracleConn = new OracleConnection(ConnectionString);
+                oracleConn = new OracleConnection(ConnectionString);
                 oracleConn.Open();
                 string myConnectionString = "server='" + connection_check.mysqlServername_details + "';userid='" + connection_check.mysqlusername_details + "';password='" + connection_check.mysqlpassword_details + "';Port='" + connection_check.mysqlport_details + "';charset=utf8;Connection LifeTime=0;";
-                MySqlConnection mySqlCon = new MySqlConnection(myConnectionString);
+                mySqlCon = new MySqlConnection(myConnectionString);
                 mySqlCon.Open();
                 List<string> tables = new List<string>();
                 tables.Clear();
@@ -170,6 +172,8 @@ namespace OracleToMySQL
                                 data_types.Add((string)sourceDataReader[3].ToString());
                                 data_types = data_types.ConvertAll(s => s.ToLower());
                             }
+                            sourceDataReader.Dispose();
+                            source_cmd.Dispose();
                             for (int c = 0; c < data_types.Count; c++)
                             {
                                 if (list_type.Contains(data_types[c]))
@@ -1068,6 +1072,11 @@ namespace OracleToMySQL
                 lblProg.Text = "";
                 Table_Count.Text = "";
                 label4.Text = "";
+            }
+            finally
+            {
+                if (oracleConn != null) oracleConn.Dispose();
+                if (mySqlCon != null) mySqlCon.Dispose();
             }
         }
     }

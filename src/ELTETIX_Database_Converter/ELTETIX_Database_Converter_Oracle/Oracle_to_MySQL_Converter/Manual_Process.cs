@@ -109,14 +109,16 @@ namespace OracleToMySQL
             }
             else
             {
+            OracleConnection n = null;
+            MySqlConnection p = null;
             try
             {
                 string e = "Data Source=(DESCRIPTION=(ADDRESS=(PROTOCOL=tcp)(HOST=" + connection_check.Oracle_ServerName_details + ")(PORT=" + connection_check.Oracle_PortNo_details + ")) (CONNECT_DATA=(SERVICE_NAME=" + connection_check.Oracle_Service_name_details + ")));User Id=" + connection_check.Oracle_UserName_details + ";Password=" + connection_check.Oracle_Password_details + ";";
-                OracleConnection n = new OracleConnection(e);
+                n = new OracleConnection(e);
                 n.Open();
 
                 string o = "server='" + connection_check.mysqlServername_details + "';userid='" + connection_check.mysqlusername_details + "';password='" + connection_check.mysqlpassword_details + "';Port='" + connection_check.mysqlport_details + "';charset=utf8;Connection LifeTime=0;";
-                MySqlConnection p = new MySqlConnection(o);
+                p = new MySqlConnection(o);
                 p.Open();
 
                 List<string> p_list = new List<string>();
@@ -304,6 +306,8 @@ namespace OracleToMySQL
                                 alldatatypelist.Add((MyReader[3].ToString()));
                                 alldatatypelist = alldatatypelist.ConvertAll(x => x.ToLower());
                             }
+                            MyReader.Dispose();
+                            identitycheck.Dispose();
                             for (int msyreader = 0; msyreader < alldatatypelist.Count; msyreader++)
                             {
                                 if (data_cmd2.Contains(alldatatypelist[msyreader]))
@@ -1804,6 +1808,11 @@ namespace OracleToMySQL
                 lblProg.Text = "";
                 Table_Count.Text = "";
                 label4.Text = "";
+            }
+            finally
+            {
+                if (n != null) n.Dispose();
+                if (p != null) p.Dispose();
             }
             }
 

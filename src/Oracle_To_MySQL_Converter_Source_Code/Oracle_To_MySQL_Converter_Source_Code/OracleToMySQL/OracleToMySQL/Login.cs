@@ -140,6 +140,7 @@ namespace OracleToMySQL
                 }
                 connection_check.plz_wait_properties = 1;
             }
+            oracle_connection.Dispose();
         }
 
         public void MySql_auth()
