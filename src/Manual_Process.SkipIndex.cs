@@ -17,13 +17,6 @@ namespace OracleToMySQL
 {
 	public partial class Manual_Process : Form
 	{
-		/*** Adds a value of the INSERT as a parameter of its command; returns the name that stands for it in the text.***/
-		public string AddValue(MySqlCommand command, string value)
-		{
-			string name = "@p" + command.Parameters.Count;
-			command.Parameters.AddWithValue(name, value);
-			return name;
-		}
 
 		public void skip_index()
 		{
@@ -34,44 +27,42 @@ namespace OracleToMySQL
 				Table_Count.Visible = true;
 				lblProg.Visible = true;
 				label4.Visible = true;
-				string text = "Data Source=(DESCRIPTION=(ADDRESS=(PROTOCOL=tcp)(HOST=" + connection_check.Oracle_ServerName_details + ")(PORT=" + connection_check.Oracle_PortNo_details + ")) (CONNECT_DATA=(SERVICE_NAME=" + connection_check.Oracle_Service_name_details + ")));User Id=" + connection_check.Oracle_UserName_details + ";Password=" + connection_check.Oracle_Password_details + ";";
-				oracleConnection = new OracleConnection(text);
+				string ConnectionString = "Data Source=(DESCRIPTION=(ADDRESS=(PROTOCOL=tcp)(HOST=" + connection_check.Oracle_ServerName_details + ")(PORT=" + connection_check.Oracle_PortNo_details + ")) (CONNECT_DATA=(SERVICE_NAME=" + connection_check.Oracle_Service_name_details + ")));User Id=" + connection_check.Oracle_UserName_details + ";Password=" + connection_check.Oracle_Password_details + ";";
+				oracleConnection = new OracleConnection(ConnectionString);
 				oracleConnection.Open();
-				string text2 = "server='" + connection_check.mysqlServername_details + "';userid='" + connection_check.mysqlusername_details + "';password='" + connection_check.mysqlpassword_details + "';Port='" + connection_check.mysqlport_details + "';charset=utf8;Connection LifeTime=0;";
-				mySqlConnection = new MySqlConnection(text2);
+				string myConnectionString = "server='" + connection_check.mysqlServername_details + "';userid='" + connection_check.mysqlusername_details + "';password='" + connection_check.mysqlpassword_details + "';Port='" + connection_check.mysqlport_details + "';charset=utf8;Connection LifeTime=0;";
+				mySqlConnection = new MySqlConnection(myConnectionString);
 				mySqlConnection.Open();
-				List<string> list = new List<string>();
-				list.Clear();
-				List<string> list2 = new List<string>();
-				list2.Clear();
+				List<string> tables = new List<string>();
+				tables.Clear();
+				List<string> views = new List<string>();
+				views.Clear();
 				for (int i = 0; i <= chktb.CheckedItems.Count - 1; i++)
 				{
-					list.Add(chktb.CheckedItems[i].ToString());
+					tables.Add(chktb.CheckedItems[i].ToString());
 				}
-				connection_check.checked_tables_total = list.Count;
+				connection_check.checked_tables_total = tables.Count;
 				if (connection_check.total_views > 0)
 				{
 					for (int j = 0; j <= connection_check.total_views - 1; j++)
 					{
-						list2.Add(connection_check.NextFormsArrayList[j].ToString());
+						views.Add(connection_check.NextFormsArrayList[j].ToString());
 					}
 				}
-				connection_check.checked_views_total = list2.Count;
-				int count = list.Count;
-				int num = 0;
-				num = list.Count;
-				int num2 = num;
-				int count2 = list2.Count;
-				int num3 = 0;
-				num3 = list.Count + list2.Count;
-				for (int k = 0; k <= num3 - 1; k++)
+				connection_check.checked_views_total = views.Count;
+				int current_position = 0;
+				current_position = tables.Count;
+				int expected_position_view = current_position;
+				int final_total = 0;
+				final_total = tables.Count + views.Count;
+				for (int k = 0; k <= final_total - 1; k++)
 				{
 					try
 					{
-						if (k == num)
+						if (k == current_position)
 						{
-							list.Insert(k, list2[k - num2]);
-							num++;
+							tables.Insert(k, views[k - expected_position_view]);
+							current_position++;
 						}
 					}
 					catch
@@ -79,13 +70,13 @@ namespace OracleToMySQL
 					}
 				}
 				connection_check.total_views = 0;
-				num2 = 0;
-				num = 0;
-				list2.Clear();
+				expected_position_view = 0;
+				current_position = 0;
+				views.Clear();
 				progressBar1.Minimum = 0;
-				progressBar1.Maximum = num3;
-				Regex regex = new Regex("'");
-				for (int l = 0; l <= num3 - 1; l++)
+				progressBar1.Maximum = final_total;
+				Regex checksinglequotes_regex = new Regex("'");
+				for (int l = 0; l <= final_total - 1; l++)
 				{
 					Skip_Cons_counter = 0;
 					DataTable dataTable = new DataTable();
@@ -121,12 +112,12 @@ namespace OracleToMySQL
 						progressBar2.Show();
 						button4.Visible = true;
 						button5.Visible = true;
-						Table_Count.Text = l + 1 + " of " + num3 + " Table(s) are converted.";
+						Table_Count.Text = l + 1 + " of " + final_total + " Table(s) are converted.";
 						progressBar1.Value = l;
-						OracleCommand oracleCommand = new OracleCommand("select * from " + connection_check.Oracle_Schema_name_details + ".\"" + list[l] + "\"", oracleConnection);
+						OracleCommand oracleCommand = new OracleCommand("select * from " + connection_check.Oracle_Schema_name_details + ".\"" + tables[l] + "\"", oracleConnection);
 						OracleDataAdapter oracleDataAdapter = new OracleDataAdapter(oracleCommand);
-						List<string> list3 = new List<string>();
-						list3.Clear();
+						List<string> list_type = new List<string>();
+						list_type.Clear();
 						try
 						{
 							oracleDataAdapter.FillSchema(dataTable, SchemaType.Source);
@@ -135,616 +126,567 @@ namespace OracleToMySQL
 						{
 							oracleConnection.Close();
 							oracleConnection.Open();
-							List<string> list4 = new List<string>();
-							list4.Clear();
-							ArrayList arrayList = new ArrayList();
-							arrayList.Clear();
-							OracleDataReader oracleDataReader = null;
-							OracleCommand oracleCommand0 = new OracleCommand("SELECT * FROM all_tab_columns WHERE table_name=:tableName AND Owner=:owner order by COLUMN_ID", oracleConnection);
-							oracleCommand0.Parameters.Add("tableName", list[l]);
-							oracleCommand0.Parameters.Add("owner", connection_check.Oracle_Schema_name_details);
-							oracleDataReader = oracleCommand0.ExecuteReader();
-							list3.Add("bfile");
-							list3.Add("blob");
-							list3.Add("char");
-							list3.Add("clob");
-							list3.Add("date");
-							list3.Add("interval day to second");
-							list3.Add("interval day to month");
-							list3.Add("long");
-							list3.Add("long raw");
-							list3.Add("nclob");
-							list3.Add("nchar");
-							list3.Add("number");
-							list3.Add("nvarchar2");
-							list3.Add("raw");
-							list3.Add("ref cursor");
-							list3.Add("timestamp");
-							list3.Add("timestamp with local time zone");
-							list3.Add("timestamp with time zone");
-							list3.Add("urowid");
-							list3.Add("varchar2");
-							list3.Add("xmltype");
-							list3.Add("binary_double");
-							list3.Add("binary_float");
-							list3.Add("date");
-							list3.Add("interval day");
-							list3.Add("interval month");
-							list3.Add("long");
+							List<string> data_types = new List<string>();
+							data_types.Clear();
+							ArrayList column_name_list = new ArrayList();
+							column_name_list.Clear();
+							OracleDataReader sourceDataReader = null;
+							OracleCommand source_cmd = new OracleCommand("SELECT * FROM all_tab_columns WHERE table_name=:tableName AND Owner=:owner order by COLUMN_ID", oracleConnection);
+							source_cmd.Parameters.Add("tableName", tables[l]);
+							source_cmd.Parameters.Add("owner", connection_check.Oracle_Schema_name_details);
+							sourceDataReader = source_cmd.ExecuteReader();
+							list_type.Add("bfile");
+							list_type.Add("blob");
+							list_type.Add("char");
+							list_type.Add("clob");
+							list_type.Add("date");
+							list_type.Add("interval day to second");
+							list_type.Add("interval day to month");
+							list_type.Add("long");
+							list_type.Add("long raw");
+							list_type.Add("nclob");
+							list_type.Add("nchar");
+							list_type.Add("number");
+							list_type.Add("nvarchar2");
+							list_type.Add("raw");
+							list_type.Add("ref cursor");
+							list_type.Add("timestamp");
+							list_type.Add("timestamp with local time zone");
+							list_type.Add("timestamp with time zone");
+							list_type.Add("urowid");
+							list_type.Add("varchar2");
+							list_type.Add("xmltype");
+							list_type.Add("binary_double");
+							list_type.Add("binary_float");
+							list_type.Add("date");
+							list_type.Add("interval day");
+							list_type.Add("interval month");
+							list_type.Add("long");
 
-							while (oracleDataReader.Read())
+							while (sourceDataReader.Read())
 							{
 								Application.DoEvents();
-								arrayList.Add(oracleDataReader[2].ToString());
-								list4.Add(oracleDataReader[3].ToString());
-								list4 = list4.ConvertAll((string x) => x.ToLower());
+								column_name_list.Add(sourceDataReader[2].ToString());
+								data_types.Add(sourceDataReader[3].ToString());
+								data_types = data_types.ConvertAll(x => x.ToLower());
 							}
-							oracleDataReader.Dispose();
-							oracleCommand0.Dispose();
+							sourceDataReader.Dispose();
+							source_cmd.Dispose();
 
-							for (int i = 0; i < list4.Count; i++)
+							for (int i = 0; i < data_types.Count; i++)
 							{
-								if (list3.Contains(list4[i]))
+								if (list_type.Contains(data_types[i]))
 								{
-									if (list4[i] == "bfile")
+									if (data_types[i] == "bfile")
 									{
-										dataTable.Columns.Add(arrayList[i].ToString(), typeof(byte[]));
+										dataTable.Columns.Add(column_name_list[i].ToString(), typeof(byte[]));
 									}
-									else if (list4[i] == "blob")
+									else if (data_types[i] == "blob")
 									{
-										dataTable.Columns.Add(arrayList[i].ToString(), typeof(byte[]));
+										dataTable.Columns.Add(column_name_list[i].ToString(), typeof(byte[]));
 									}
-									else if (list4[i] == "raw")
+									else if (data_types[i] == "raw")
 									{
-										dataTable.Columns.Add(arrayList[i].ToString(), typeof(byte[]));
+										dataTable.Columns.Add(column_name_list[i].ToString(), typeof(byte[]));
 									}
-									else if (list4[i] == "long raw")
+									else if (data_types[i] == "long raw")
 									{
-										dataTable.Columns.Add(arrayList[i].ToString(), typeof(byte[]));
+										dataTable.Columns.Add(column_name_list[i].ToString(), typeof(byte[]));
 									}
-									else if (list4[i] == "binary_double")
+									else if (data_types[i] == "binary_double")
 									{
-										dataTable.Columns.Add(arrayList[i].ToString(), typeof(double));
+										dataTable.Columns.Add(column_name_list[i].ToString(), typeof(double));
 									}
-									else if (list4[i] == "binary_float")
+									else if (data_types[i] == "binary_float")
 									{
-										dataTable.Columns.Add(arrayList[i].ToString(), typeof(decimal));
+										dataTable.Columns.Add(column_name_list[i].ToString(), typeof(decimal));
 									}
-									else if (list4[i] == "char")
+									else if (data_types[i] == "char")
 									{
-										dataTable.Columns.Add(arrayList[i].ToString(), typeof(string));
+										dataTable.Columns.Add(column_name_list[i].ToString(), typeof(string));
 									}
-									else if (list4[i] == "nchar")
+									else if (data_types[i] == "nchar")
 									{
-										dataTable.Columns.Add(arrayList[i].ToString(), typeof(string));
+										dataTable.Columns.Add(column_name_list[i].ToString(), typeof(string));
 									}
-									else if (list4[i] == "clob")
+									else if (data_types[i] == "clob")
 									{
-										dataTable.Columns.Add(arrayList[i].ToString(), typeof(string));
+										dataTable.Columns.Add(column_name_list[i].ToString(), typeof(string));
 									}
-									else if (list4[i] == "nclob")
+									else if (data_types[i] == "nclob")
 									{
-										dataTable.Columns.Add(arrayList[i].ToString(), typeof(string));
+										dataTable.Columns.Add(column_name_list[i].ToString(), typeof(string));
 									}
-									else if (list4[i] == "long")
+									else if (data_types[i] == "long")
 									{
-										dataTable.Columns.Add(arrayList[i].ToString(), typeof(string));
+										dataTable.Columns.Add(column_name_list[i].ToString(), typeof(string));
 									}
-									else if (list4[i] == "nvarchar2")
+									else if (data_types[i] == "nvarchar2")
 									{
-										dataTable.Columns.Add(arrayList[i].ToString(), typeof(string));
+										dataTable.Columns.Add(column_name_list[i].ToString(), typeof(string));
 									}
-									else if (list4[i] == "varchar2")
+									else if (data_types[i] == "varchar2")
 									{
-										dataTable.Columns.Add(arrayList[i].ToString(), typeof(string));
+										dataTable.Columns.Add(column_name_list[i].ToString(), typeof(string));
 									}
-									else if (list4[i] == "urowid")
+									else if (data_types[i] == "urowid")
 									{
-										dataTable.Columns.Add(arrayList[i].ToString(), typeof(string));
+										dataTable.Columns.Add(column_name_list[i].ToString(), typeof(string));
 									}
-									else if (list4[i] == "xmltype")
+									else if (data_types[i] == "xmltype")
 									{
-										dataTable.Columns.Add(arrayList[i].ToString(), typeof(string));
+										dataTable.Columns.Add(column_name_list[i].ToString(), typeof(string));
 									}
-									else if (list4[i] == "number")
+									else if (data_types[i] == "number")
 									{
-										dataTable.Columns.Add(arrayList[i].ToString(), typeof(double));
+										dataTable.Columns.Add(column_name_list[i].ToString(), typeof(double));
 									}
-									else if (list4[i] == "dec")
+									else if (data_types[i] == "dec")
 									{
-										dataTable.Columns.Add(arrayList[i].ToString(), typeof(double));
+										dataTable.Columns.Add(column_name_list[i].ToString(), typeof(double));
 									}
-									else if (list4[i] == "decimal")
+									else if (data_types[i] == "decimal")
 									{
-										dataTable.Columns.Add(arrayList[i].ToString(), typeof(decimal));
+										dataTable.Columns.Add(column_name_list[i].ToString(), typeof(decimal));
 									}
-									else if (list4[i] == "float")
+									else if (data_types[i] == "float")
 									{
-										dataTable.Columns.Add(arrayList[i].ToString(), typeof(double));
+										dataTable.Columns.Add(column_name_list[i].ToString(), typeof(double));
 									}
-									else if (list4[i] == "double")
+									else if (data_types[i] == "double")
 									{
-										dataTable.Columns.Add(arrayList[i].ToString(), typeof(double));
+										dataTable.Columns.Add(column_name_list[i].ToString(), typeof(double));
 									}
-									else if (list4[i] == "double precision")
+									else if (data_types[i] == "double precision")
 									{
-										dataTable.Columns.Add(arrayList[i].ToString(), typeof(double));
+										dataTable.Columns.Add(column_name_list[i].ToString(), typeof(double));
 									}
-									else if (list4[i] == "int")
+									else if (data_types[i] == "int")
 									{
-										dataTable.Columns.Add(arrayList[i].ToString(), typeof(double));
+										dataTable.Columns.Add(column_name_list[i].ToString(), typeof(double));
 									}
-									else if (list4[i] == "integer")
+									else if (data_types[i] == "integer")
 									{
-										dataTable.Columns.Add(arrayList[i].ToString(), typeof(double));
+										dataTable.Columns.Add(column_name_list[i].ToString(), typeof(double));
 									}
-									else if (list4[i] == "real")
+									else if (data_types[i] == "real")
 									{
-										dataTable.Columns.Add(arrayList[i].ToString(), typeof(double));
+										dataTable.Columns.Add(column_name_list[i].ToString(), typeof(double));
 									}
-									else if (list4[i] == "smallint")
+									else if (data_types[i] == "smallint")
 									{
-										dataTable.Columns.Add(arrayList[i].ToString(), typeof(double));
+										dataTable.Columns.Add(column_name_list[i].ToString(), typeof(double));
 									}
-									else if (list4[i] == "date")
+									else if (data_types[i] == "date")
 									{
-										dataTable.Columns.Add(arrayList[i].ToString(), typeof(DateTime));
+										dataTable.Columns.Add(column_name_list[i].ToString(), typeof(DateTime));
 									}
-									else if (list4[i] == "datetime")
+									else if (data_types[i] == "datetime")
 									{
-										dataTable.Columns.Add(arrayList[i].ToString(), typeof(DateTime));
+										dataTable.Columns.Add(column_name_list[i].ToString(), typeof(DateTime));
 									}
-									else if (list4[i] == "timestamp")
+									else if (data_types[i] == "timestamp")
 									{
-										dataTable.Columns.Add(arrayList[i].ToString(), typeof(DateTime));
+										dataTable.Columns.Add(column_name_list[i].ToString(), typeof(DateTime));
 									}
-									else if (list4[i] == "time")
+									else if (data_types[i] == "time")
 									{
-										dataTable.Columns.Add(arrayList[i].ToString(), typeof(TimeSpan));
+										dataTable.Columns.Add(column_name_list[i].ToString(), typeof(TimeSpan));
 									}
-									else if (list4[i] == "interval year to month")
+									else if (data_types[i] == "interval year to month")
 									{
-										dataTable.Columns.Add(arrayList[i].ToString(), typeof(string));
+										dataTable.Columns.Add(column_name_list[i].ToString(), typeof(string));
 									}
-									else if (list4[i] == "interval year to second")
+									else if (data_types[i] == "interval year to second")
 									{
-										dataTable.Columns.Add(arrayList[i].ToString(), typeof(string));
+										dataTable.Columns.Add(column_name_list[i].ToString(), typeof(string));
 									}
 									else
 									{
-										dataTable.Columns.Add(arrayList[i].ToString(), typeof(string));
+										dataTable.Columns.Add(column_name_list[i].ToString(), typeof(string));
 									}
 								}
 								else
 								{
-									dataTable.Columns.Add(arrayList[i].ToString(), typeof(string));
+									dataTable.Columns.Add(column_name_list[i].ToString(), typeof(string));
 								}
 							}
 						}
 						oracleCommand.Cancel();
 						oracleDataAdapter.Dispose();
-						List<string> list5 = new List<string>();
-						ArrayList arrayList2 = new ArrayList();
-						new ArrayList();
-						ArrayList arrayList3 = new ArrayList();
-						arrayList3.Clear();
-						OracleDataReader oracleDataReader2 = null;
-						OracleCommand oracleCommand1 = new OracleCommand("SELECT * FROM all_tab_columns WHERE table_name=:tableName AND Owner=:owner order by COLUMN_ID", oracleConnection);
-						oracleCommand1.Parameters.Add("tableName", list[l]);
-						oracleCommand1.Parameters.Add("owner", connection_check.Oracle_Schema_name_details);
-						oracleDataReader2 = oracleCommand1.ExecuteReader();
-						while (oracleDataReader2.Read())
+						List<string> datatype = new List<string>();
+						ArrayList data_length = new ArrayList();
+						ArrayList column_name = new ArrayList();
+						column_name.Clear();
+						OracleDataReader Out_DataReader = null;
+						OracleCommand Out_cmd = new OracleCommand("SELECT * FROM all_tab_columns WHERE table_name=:tableName AND Owner=:owner order by COLUMN_ID", oracleConnection);
+						Out_cmd.Parameters.Add("tableName", tables[l]);
+						Out_cmd.Parameters.Add("owner", connection_check.Oracle_Schema_name_details);
+						Out_DataReader = Out_cmd.ExecuteReader();
+						while (Out_DataReader.Read())
 						{
-							arrayList3.Add(oracleDataReader2[2].ToString());
-							list5.Add(oracleDataReader2[3].ToString());
-							list5 = list5.ConvertAll((string x) => x.ToLower());
-							arrayList2.Add(oracleDataReader2[6].ToString());
+							column_name.Add(Out_DataReader[2].ToString());
+							datatype.Add(Out_DataReader[3].ToString());
+							datatype = datatype.ConvertAll(x => x.ToLower());
+							data_length.Add(Out_DataReader[6].ToString());
 						}
-						while (list5.Contains("nchar"))
+						while (datatype.Contains("nchar"))
 						{
-							int index = list5.IndexOf("nchar");
-							list5.RemoveAt(index);
-							list5.Insert(index, "char");
+							int index = datatype.IndexOf("nchar");
+							datatype.RemoveAt(index);
+							datatype.Insert(index, "char");
 						}
-						while (list5.Contains("nvarchar2"))
+						while (datatype.Contains("nvarchar2"))
 						{
-							int index2 = list5.IndexOf("nvarchar2");
-							list5.RemoveAt(index2);
-							list5.Insert(index2, "varchar");
+							int index = datatype.IndexOf("nvarchar2");
+							datatype.RemoveAt(index);
+							datatype.Insert(index, "varchar");
 						}
-						while (list5.Contains("varchar2"))
+						while (datatype.Contains("varchar2"))
 						{
-							int index3 = list5.IndexOf("varchar2");
-							list5.RemoveAt(index3);
-							list5.Insert(index3, "varchar");
+							int index = datatype.IndexOf("varchar2");
+							datatype.RemoveAt(index);
+							datatype.Insert(index, "varchar");
 						}
-						while (list5.Contains("long"))
+						while (datatype.Contains("long"))
 						{
-							int index4 = list5.IndexOf("long");
-							list5.RemoveAt(index4);
-							list5.Insert(index4, "longtext");
+							int index = datatype.IndexOf("long");
+							datatype.RemoveAt(index);
+							datatype.Insert(index, "longtext");
 						}
-						while (list5.Contains("raw"))
+						while (datatype.Contains("raw"))
 						{
-							int index5 = list5.IndexOf("raw");
-							list5.RemoveAt(index5);
-							list5.Insert(index5, "varbinary");
+							int index = datatype.IndexOf("raw");
+							datatype.RemoveAt(index);
+							datatype.Insert(index, "varbinary");
 						}
-						while (list5.Contains("long raw"))
+						while (datatype.Contains("long raw"))
 						{
-							int index6 = list5.IndexOf("long raw");
-							list5.RemoveAt(index6);
-							list5.Insert(index6, "longblob");
+							int index = datatype.IndexOf("long raw");
+							datatype.RemoveAt(index);
+							datatype.Insert(index, "longblob");
 						}
-						while (list5.Contains("number"))
+						while (datatype.Contains("number"))
 						{
-							int index7 = list5.IndexOf("number");
-							list5.RemoveAt(index7);
-							list5.Insert(index7, "double");
+							int index = datatype.IndexOf("number");
+							datatype.RemoveAt(index);
+							datatype.Insert(index, "double");
 						}
-						while (list5.Contains("numeric"))
+						while (datatype.Contains("numeric"))
 						{
-							int index8 = list5.IndexOf("numeric");
-							list5.RemoveAt(index8);
-							list5.Insert(index8, "double");
+							int index = datatype.IndexOf("numeric");
+							datatype.RemoveAt(index);
+							datatype.Insert(index, "double");
 						}
-						while (list5.Contains("float"))
+						while (datatype.Contains("float"))
 						{
-							int index9 = list5.IndexOf("float");
-							list5.RemoveAt(index9);
-							list5.Insert(index9, "double");
+							int index = datatype.IndexOf("float");
+							datatype.RemoveAt(index);
+							datatype.Insert(index, "double");
 						}
-						while (list5.Contains("dec"))
+						while (datatype.Contains("dec"))
 						{
-							int index10 = list5.IndexOf("dec");
-							list5.RemoveAt(index10);
-							list5.Insert(index10, "double");
+							int index = datatype.IndexOf("dec");
+							datatype.RemoveAt(index);
+							datatype.Insert(index, "double");
 						}
-						while (list5.Contains("decimal"))
+						while (datatype.Contains("decimal"))
 						{
-							int index11 = list5.IndexOf("decimal");
-							list5.RemoveAt(index11);
-							list5.Insert(index11, "double");
+							int index = datatype.IndexOf("decimal");
+							datatype.RemoveAt(index);
+							datatype.Insert(index, "double");
 						}
-						while (list5.Contains("integer"))
+						while (datatype.Contains("integer"))
 						{
-							int index12 = list5.IndexOf("integer");
-							list5.RemoveAt(index12);
-							list5.Insert(index12, "double");
+							int index = datatype.IndexOf("integer");
+							datatype.RemoveAt(index);
+							datatype.Insert(index, "double");
 						}
-						while (list5.Contains("double precision"))
+						while (datatype.Contains("double precision"))
 						{
-							int index13 = list5.IndexOf("double precision");
-							list5.RemoveAt(index13);
-							list5.Insert(index13, "double");
+							int index = datatype.IndexOf("double precision");
+							datatype.RemoveAt(index);
+							datatype.Insert(index, "double");
 						}
-						while (list5.Contains("real"))
+						while (datatype.Contains("real"))
 						{
-							int index14 = list5.IndexOf("real");
-							list5.RemoveAt(index14);
-							list5.Insert(index14, "double");
+							int index = datatype.IndexOf("real");
+							datatype.RemoveAt(index);
+							datatype.Insert(index, "double");
 						}
-						while (list5.Contains("bfile"))
+						while (datatype.Contains("bfile"))
 						{
-							int index15 = list5.IndexOf("bfile");
-							list5.RemoveAt(index15);
-							list5.Insert(index15, "longblob");
+							int index = datatype.IndexOf("bfile");
+							datatype.RemoveAt(index);
+							datatype.Insert(index, "longblob");
 						}
-						while (list5.Contains("blob"))
+						while (datatype.Contains("blob"))
 						{
-							int index16 = list5.IndexOf("blob");
-							list5.RemoveAt(index16);
-							list5.Insert(index16, "longblob");
+							int index = datatype.IndexOf("blob");
+							datatype.RemoveAt(index);
+							datatype.Insert(index, "longblob");
 						}
-						while (list5.Contains("clob"))
+						while (datatype.Contains("clob"))
 						{
-							int index17 = list5.IndexOf("clob");
-							list5.RemoveAt(index17);
-							list5.Insert(index17, "longtext");
+							int index = datatype.IndexOf("clob");
+							datatype.RemoveAt(index);
+							datatype.Insert(index, "longtext");
 						}
-						while (list5.Contains("nclob"))
+						while (datatype.Contains("nclob"))
 						{
-							int index18 = list5.IndexOf("nclob");
-							list5.RemoveAt(index18);
-							list5.Insert(index18, "longtext");
+							int index = datatype.IndexOf("nclob");
+							datatype.RemoveAt(index);
+							datatype.Insert(index, "longtext");
 						}
-						while (list5.Contains("urowid"))
+						while (datatype.Contains("urowid"))
 						{
-							int index19 = list5.IndexOf("urowid");
-							list5.RemoveAt(index19);
-							list5.Insert(index19, "text");
+							int index = datatype.IndexOf("urowid");
+							datatype.RemoveAt(index);
+							datatype.Insert(index, "text");
 						}
-						while (list5.Contains("binary_float"))
+						while (datatype.Contains("binary_float"))
 						{
-							int index20 = list5.IndexOf("binary_float");
-							list5.RemoveAt(index20);
-							list5.Insert(index20, "text");
+							int index = datatype.IndexOf("binary_float");
+							datatype.RemoveAt(index);
+							datatype.Insert(index, "text");
 						}
-						while (list5.Contains("binary_double"))
+						while (datatype.Contains("binary_double"))
 						{
-							int index21 = list5.IndexOf("binary_double");
-							list5.RemoveAt(index21);
-							list5.Insert(index21, "longtext");
+							int index = datatype.IndexOf("binary_double");
+							datatype.RemoveAt(index);
+							datatype.Insert(index, "longtext");
 						}
-						while (list5.Contains("xmltype"))
+						while (datatype.Contains("xmltype"))
 						{
-							int index22 = list5.IndexOf("xmltype");
-							list5.RemoveAt(index22);
-							list5.Insert(index22, "longtext");
+							int index = datatype.IndexOf("xmltype");
+							datatype.RemoveAt(index);
+							datatype.Insert(index, "longtext");
 						}
-						while (list5.Contains("boolean"))
+						while (datatype.Contains("boolean"))
 						{
-							int index23 = list5.IndexOf("boolean");
-							list5.RemoveAt(index23);
-							list5.Insert(index23, "tinyint");
+							int index = datatype.IndexOf("boolean");
+							datatype.RemoveAt(index);
+							datatype.Insert(index, "tinyint");
 						}
-						while (list5.Contains("pls_integer"))
+						while (datatype.Contains("pls_integer"))
 						{
-							int index24 = list5.IndexOf("pls_integer");
-							list5.RemoveAt(index24);
-							list5.Insert(index24, "text");
+							int index = datatype.IndexOf("pls_integer");
+							datatype.RemoveAt(index);
+							datatype.Insert(index, "text");
 						}
-						while (list5.Contains("binary_integer"))
+						while (datatype.Contains("binary_integer"))
 						{
-							int index25 = list5.IndexOf("binary_integer");
-							list5.RemoveAt(index25);
-							list5.Insert(index25, "text");
+							int index = datatype.IndexOf("binary_integer");
+							datatype.RemoveAt(index);
+							datatype.Insert(index, "text");
 						}
-						while (list5.Contains("mlslabel"))
+						while (datatype.Contains("mlslabel"))
 						{
-							int index26 = list5.IndexOf("mlslabel");
-							list5.RemoveAt(index26);
-							list5.Insert(index26, "text");
+							int index = datatype.IndexOf("mlslabel");
+							datatype.RemoveAt(index);
+							datatype.Insert(index, "text");
 						}
-						oracleDataReader2.Dispose();
-						oracleCommand1.Dispose();
-						string text3 = string.Empty;
-						string arg7 = string.Empty;
+						Out_DataReader.Dispose();
+						Out_cmd.Dispose();
+						string createquery = string.Empty;
+						string table_name = string.Empty;
 						if (connection_check.mysql_server_version_mode == 3)
 						{
-							string text4 = list[l].ToString().TrimEnd();
-							Encoding encoding = Encoding.GetEncoding("Windows-1252");
-							Encoding encoding2 = Encoding.UTF8;
-							byte[] bytes = encoding2.GetBytes(text4);
-							arg7 = encoding.GetString(bytes);
-							bytes = null;
-							text4 = string.Empty;
-							if (regex.IsMatch(arg7))
+							string invalidmyString = tables[l].ToString().TrimEnd();
+							Encoding iso = Encoding.GetEncoding("Windows-1252");
+							Encoding utf8 = Encoding.UTF8;
+							byte[] utfBytes = utf8.GetBytes(invalidmyString);
+							table_name = iso.GetString(utfBytes);
+							utfBytes = null;
+							invalidmyString = string.Empty;
+							if (checksinglequotes_regex.IsMatch(table_name))
 							{
-								arg7 = arg7.Replace("'", "_").Replace(";", "_");
+								table_name = table_name.Replace("'", "_").Replace(";", "_");
 							}
 						}
 						else
 						{
-							arg7 = list[l].ToString().TrimEnd();
+							table_name = tables[l].ToString().TrimEnd();
 
-							if (regex.IsMatch(arg7))
+							if (checksinglequotes_regex.IsMatch(table_name))
 							{
-								arg7 = arg7.Replace("'", "_");
+								table_name = table_name.Replace("'", "_");
 							}
 						}
-						text3 = "Create Table  `" + destdb_name.Text.TrimEnd() + "`.`" + arg7.Replace("`", string.Empty).TrimEnd() + "` (";
-						int count3 = dataTable.Columns.Count;
-						int num4 = 0;
+						createquery = "Create Table  `" + destdb_name.Text.TrimEnd() + "`.`" + table_name.Replace("`", string.Empty).TrimEnd() + "` (";
+						int col_count = dataTable.Columns.Count;
+						int col_no = 0;
 						foreach (DataColumn column in dataTable.Columns)
 						{
-							while (num4 < count3)
+							while (col_no < col_count)
 							{
-								string text5 = arrayList3[num4].ToString().TrimEnd();
-								string text6 = list5[num4].ToString();
+								string coln = column_name[col_no].ToString().TrimEnd();
+								string coltype = datatype[col_no].ToString();
 								try
 								{
-									if (text5.Length > 64)
+									if (coln.Length > 64)
 									{
-										text5 = text5.Remove(63);
+										coln = coln.Remove(63);
 									}
 								}
 								catch
 								{
 								}
-								text5 = text5.Replace("`", "``");
-								if (list5[num4] == "char" || list5[num4] == "varchar")
+								coln = coln.Replace("`", "``");
+								if (datatype[col_no] == "char" || datatype[col_no] == "varchar")
 								{
-									object arg = text3;
-									text3 = arg + " `" + text5 + "` " + list5[num4] + "(" + arrayList2[num4] + ") ";
+									createquery = createquery + " `" + coln + "` " + datatype[col_no] + "(" + data_length[col_no] + ") ";
 								}
-								else if (list5[num4] == "rowid")
+								else if (datatype[col_no] == "rowid")
 								{
-									text6 = "varchar";
-									string arg2 = text3;
-									text3 = arg2 + " `" + text5 + "` " + text6 + "(18) ";
-									text6 = "";
+									coltype = "varchar";
+									createquery = createquery + " `" + coln + "` " + coltype + "(18) ";
+									coltype = "";
 								}
-								else if (list5[num4] == "varbinary")
+								else if (datatype[col_no] == "varbinary")
 								{
-									object arg = text3;
-									text3 = arg + " `" + text5 + "` " + list5[num4] + "(" + arrayList2[num4] + ") ";
+									createquery = createquery + " `" + coln + "` " + datatype[col_no] + "(" + data_length[col_no] + ") ";
 								}
-								else if (text6.Contains("interval"))
+								else if (coltype.Contains("interval"))
 								{
-									text6 = "varchar";
-									string arg3 = text3;
-									text3 = arg3 + " `" + text5 + "` " + text6 + "(255) ";
-									text6 = "";
+									coltype = "varchar";
+									createquery = createquery + " `" + coln + "` " + coltype + "(255) ";
+									coltype = "";
 								}
-								else if (text6.Contains("sdo_"))
+								else if (coltype.Contains("sdo_"))
 								{
-									text6 = "varchar";
-									string arg4 = text3;
-									text3 = arg4 + " `" + text5 + "` " + text6 + "(255) ";
-									text6 = "";
+									coltype = "varchar";
+									createquery = createquery + " `" + coln + "` " + coltype + "(255) ";
+									coltype = "";
 								}
-								else if (text6.Contains("timestamp"))
+								else if (coltype.Contains("timestamp"))
 								{
-									text6 = "datetime";
-									string arg5 = text3;
-									text3 = arg5 + " `" + text5 + "` " + text6 + " ";
-									text6 = "";
+									coltype = "datetime";
+									createquery = createquery + " `" + coln + "` " + coltype + " ";
+									coltype = "";
 								}
-								else if (list5[num4] == "double")
+								else if (datatype[col_no] == "double")
 								{
-									string arg6 = text3;
-									text3 = arg6 + " `" + text5 + "` " + list5[num4] + " ";
+									createquery = createquery + " `" + coln + "` " + datatype[col_no] + " ";
 								}
-								else if (text6.Contains("date"))
+								else if (coltype.Contains("date"))
 								{
-									text6 = "datetime";
-									string arg8 = text3;
-									text3 = arg8 + " `" + text5 + "` " + text6 + " ";
-									text6 = "";
+									coltype = "datetime";
+									createquery = createquery + " `" + coln + "` " + coltype + " ";
+									coltype = "";
 								}
-								else if (list5[num4] == "text")
+								else if (datatype[col_no] == "text")
 								{
-									string arg9 = text3;
-									text3 = arg9 + " `" + text5 + "` " + list5[num4] + " ";
+									createquery = createquery + " `" + coln + "` " + datatype[col_no] + " ";
 								}
-								else if (list5[num4] == "longtext")
+								else if (datatype[col_no] == "longtext")
 								{
-									string arg10 = text3;
-									text3 = arg10 + " `" + text5 + "` " + list5[num4] + " ";
+									createquery = createquery + " `" + coln + "` " + datatype[col_no] + " ";
 								}
-								else if (list5[num4] == "blob")
+								else if (datatype[col_no] == "blob")
 								{
-									string arg11 = text3;
-									text3 = arg11 + " `" + text5 + "` " + list5[num4] + " ";
+									createquery = createquery + " `" + coln + "` " + datatype[col_no] + " ";
 								}
-								else if (list5[num4] == "longblob")
+								else if (datatype[col_no] == "longblob")
 								{
-									string arg12 = text3;
-									text3 = arg12 + " `" + text5 + "` " + list5[num4] + " ";
+									createquery = createquery + " `" + coln + "` " + datatype[col_no] + " ";
 								}
-								else if (!list3.Contains(list5[num4]))
+								else if (!list_type.Contains(datatype[col_no]))
 								{
-									text6 = "varchar";
-									object arg = text3;
-									text3 = arg + " `" + text5 + "` " + text6 + "(" + arrayList2[num4] + ") ";
-									text6 = "";
+									coltype = "varchar";
+									createquery = createquery + " `" + coln + "` " + coltype + "(" + data_length[col_no] + ") ";
+									coltype = "";
 								}
 								else
 								{
-									string arg13 = text3;
-									text3 = arg13 + " `" + text5 + "` " + list5[num4] + "";
+									createquery = createquery + " `" + coln + "` " + datatype[col_no] + "";
 								}
 								if (!column.AllowDBNull)
 								{
-									text3 += " Not Null ";
-									text3 += ",";
+									createquery += " Not Null ";
+									createquery += ",";
 								}
 								else if (column.AllowDBNull)
 								{
-									text3 += " Null ";
-									text3 += ",";
+									createquery += " Null ";
+									createquery += ",";
 								}
 								else
 								{
-									text3 += " ,";
+									createquery += " ,";
 								}
-								num4++;
+								col_no++;
 								break;
 							}
 						}
-						text3 = text3.TrimEnd(new char[]
-						{
-							',',
-							'\n'
-						}) ?? "";
-						text3 = text3.TrimEnd(new char[]
-						{
-							','
-						}) + ")";
+						createquery = createquery.TrimEnd(',', '\n');
+						createquery = createquery.TrimEnd(',') + ")";
 						if (connection_check.mysql_server_version_mode >= 5)
 						{
-							text3 += "ENGINE = INNODB CHARACTER SET utf8 COLLATE utf8_bin;";
+							createquery += "ENGINE = INNODB CHARACTER SET utf8 COLLATE utf8_bin;";
 						}
-						text3 = text3.Replace("(0)", "(254)");
-						lblProg.Text = list[l].Replace("`", string.Empty).Replace("[", string.Empty).Replace("]", string.Empty) + ":-Table Conversion in progress, Please wait.";
-						MySqlCommand mySqlCommand = new MySqlCommand();
+						createquery = createquery.Replace("(0)", "(254)");
+						lblProg.Text = tables[l].Replace("`", string.Empty).Replace("[", string.Empty).Replace("]", string.Empty) + ":-Table Conversion in progress, Please wait.";
+						MySqlCommand mysqlCmd = new MySqlCommand();
 						try
 						{
-							mySqlCommand.Connection = mySqlConnection;
-							mySqlCommand.CommandText = text3;
-							mySqlCommand.ExecuteNonQuery();
-							text3 = string.Empty;
-							string text7 = string.Empty;
-							ArrayList arrayList4 = new ArrayList();
-							arrayList4.Clear();
-							if (!(label8.Text == "true3"))
+							mysqlCmd.Connection = mySqlConnection;
+							mysqlCmd.CommandText = createquery;
+							mysqlCmd.ExecuteNonQuery();
+							createquery = string.Empty;
+							string index_query = string.Empty;
+							ArrayList pk_column_name = new ArrayList();
+							pk_column_name.Clear();
+							if (label8.Text != "true3")
 							{
 								try
 								{
-									OracleCommand oracleCommand2 = new OracleCommand();
-									oracleCommand2.CommandText = "SELECT distinct ac.constraint_name, acc.column_name, acc.position, atc.data_type, atc.data_length "
+									OracleCommand Out_cmd3 = new OracleCommand();
+									Out_cmd3.CommandText = "SELECT distinct ac.constraint_name, acc.column_name, acc.position, atc.data_type, atc.data_length "
 										+ " FROM all_constraints ac JOIN all_cons_columns acc " + " ON (ac.CONSTRAINT_NAME = acc.CONSTRAINT_NAME) "
 										+ "  JOIN all_tab_cols atc ON (ac.owner = atc.owner AND  ac.table_name = atc.TABLE_NAME AND  acc.COLUMN_NAME = atc.COLUMN_NAME) "
 										+ "WHERE ac.owner = :owner AND ac.table_name = :tableName AND ac.constraint_type = 'P' "
 										+ "ORDER BY acc.position";
-									oracleCommand2.Parameters.Add("owner", connection_check.Oracle_Schema_name_details);
-									oracleCommand2.Parameters.Add("tableName", list[l]);
-									oracleCommand2.Connection = oracleConnection;
-									OracleDataReader oracleDataReader3 = oracleCommand2.ExecuteReader();
-									text7 = string.Empty;
-									text7 = string.Concat(new string[]
+									Out_cmd3.Parameters.Add("owner", connection_check.Oracle_Schema_name_details);
+									Out_cmd3.Parameters.Add("tableName", tables[l]);
+									Out_cmd3.Connection = oracleConnection;
+									OracleDataReader index_datareader = Out_cmd3.ExecuteReader();
+									index_query = string.Empty;
+									index_query = "Alter table `" + destdb_name.Text.TrimEnd() + "`.`" + table_name.Replace("`", string.Empty).TrimEnd() + "` ADD PRIMARY KEY (";
+									ArrayList data_length_col = new ArrayList();
+									data_length_col.Clear();
+									while (index_datareader.Read())
 									{
-										"Alter table `",
-										destdb_name.Text.TrimEnd(),
-										"`.`",
-										arg7.Replace("`", string.Empty).TrimEnd(),
-										"` ADD PRIMARY KEY ("
-									});
-									ArrayList arrayList5 = new ArrayList();
-									arrayList5.Clear();
-									while (oracleDataReader3.Read())
-									{
-										arrayList4.Add(oracleDataReader3[1].ToString().TrimEnd().Replace("`", "``"));
-										arrayList5.Add(oracleDataReader3[4].ToString().TrimEnd());
+										pk_column_name.Add(index_datareader[1].ToString().TrimEnd().Replace("`", "``"));
+										data_length_col.Add(index_datareader[4].ToString().TrimEnd());
 									}
-									for (int i = 0; i < arrayList4.Count; i++)
+									for (int i = 0; i < pk_column_name.Count; i++)
 									{
-										int num5 = Convert.ToInt32(arrayList5[i]);
-										if (num5 >= 255)
+										int length = Convert.ToInt32(data_length_col[i]);
+										if (length >= 255)
 										{
-											object arg14 = text7;
-											text7 = string.Concat(new object[]
-											{
-											 arg14,
-											 "`",
-											 arrayList4[i],
-											 "`(255),"
-											});
+											index_query = index_query + "`" + pk_column_name[i] + "`(255),";
 										}
 										else
 										{
-											object arg15 = text7;
-											text7 = string.Concat(new object[]
-											{
-											 arg15,
-											 "`",
-											 arrayList4[i],
-											 "`,"
-											});
+											index_query = index_query + "`" + pk_column_name[i] + "`,";
 										}
 									}
-									text7 = text7.TrimEnd(new char[]
-									{
-									 ','
-									}) + ")";
-									text7 += " ,";
-									text7 = text7.TrimEnd(new char[]
-									{
-									 ','
-									});
-									MySqlCommand mySqlCommand2 = new MySqlCommand(text7, mySqlConnection);
+									index_query = index_query.TrimEnd(',') + ")";
+									index_query += " ,";
+									index_query = index_query.TrimEnd(',');
+									MySqlCommand primary_key_cmd = new MySqlCommand(index_query, mySqlConnection);
 									try
 									{
-										mySqlCommand2.ExecuteNonQuery();
+										primary_key_cmd.ExecuteNonQuery();
 									}
 									catch
 									{
 										Application.DoEvents();
 									}
-									oracleDataReader3.Dispose();
-									oracleCommand2.Dispose();
-									text7 = "";
+									index_datareader.Dispose();
+									Out_cmd3.Dispose();
+									index_query = "";
 								}
 								catch (MySqlException)
 								{
@@ -755,88 +697,69 @@ namespace OracleToMySQL
 									Application.UseWaitCursor = false;
 								}
 							}
-							if (!(label8.Text == "true3"))
+							if (label8.Text != "true3")
 							{
 								try
 								{
-									OracleCommand oracleCommand3 = new OracleCommand();
-									oracleCommand3.CommandText = "select Distinct listagg(ic.column_name,' ,') Within group(Order by ic.COLUMN_POSITION) ,ic.index_name, listagg(ic.COLUMN_LENGTH,' ,') Within group(Order by ic.COLUMN_POSITION), i.uniqueness,i.OWNER,c.constraint_name, c.constraint_type from all_ind_columns ic, all_indexes i, all_constraints c where ic.index_name = i.index_name and i.index_name = c.index_name and i.table_name = :tableName and i.OWNER=:owner and c.constraint_type='U' GROUP BY ic.index_name,i.uniqueness, i.OWNER,c.constraint_name, c.constraint_type";
-									oracleCommand3.Parameters.Add("tableName", list[l]);
-									oracleCommand3.Parameters.Add("owner", connection_check.Oracle_Schema_name_details);
-									oracleCommand3.Connection = oracleConnection;
-									OracleDataReader oracleDataReader4 = oracleCommand3.ExecuteReader();
-									ArrayList arrayList7 = new ArrayList();
-									arrayList7.Clear();
-									string text9 = string.Empty;
-									while (oracleDataReader4.Read())
+									OracleCommand Out_cmd2 = new OracleCommand();
+									Out_cmd2.CommandText = "select Distinct listagg(ic.column_name,' ,') Within group(Order by ic.COLUMN_POSITION) ,ic.index_name, listagg(ic.COLUMN_LENGTH,' ,') Within group(Order by ic.COLUMN_POSITION), i.uniqueness,i.OWNER,c.constraint_name, c.constraint_type from all_ind_columns ic, all_indexes i, all_constraints c where ic.index_name = i.index_name and i.index_name = c.index_name and i.table_name = :tableName and i.OWNER=:owner and c.constraint_type='U' GROUP BY ic.index_name,i.uniqueness, i.OWNER,c.constraint_name, c.constraint_type";
+									Out_cmd2.Parameters.Add("tableName", tables[l]);
+									Out_cmd2.Parameters.Add("owner", connection_check.Oracle_Schema_name_details);
+									Out_cmd2.Connection = oracleConnection;
+									OracleDataReader index_datareader2 = Out_cmd2.ExecuteReader();
+									ArrayList List_data = new ArrayList();
+									List_data.Clear();
+									string indexquery_Unique = string.Empty;
+									while (index_datareader2.Read())
 									{
-										arrayList7.Add(oracleDataReader4[0]);
-										arrayList7.Add(oracleDataReader4[1]);
-										arrayList7.Add(oracleDataReader4[2]);
-										arrayList7.Add(oracleDataReader4[3].ToString().ToLower());
-										string text10 = "";
-										string text11 = "";
-										text10 = arrayList7[0].ToString().Replace("`", "``");
-										text11 = arrayList7[2].ToString();
+										List_data.Add(index_datareader2[0]);
+										List_data.Add(index_datareader2[1]);
+										List_data.Add(index_datareader2[2]);
+										List_data.Add(index_datareader2[3].ToString().ToLower());
+										string column_names = "";
+										string column_lengths = "";
+										column_names = List_data[0].ToString().Replace("`", "``");
+										column_lengths = List_data[2].ToString();
 										try
 										{
-											if (text10.Contains(","))
+											if (column_names.Contains(","))
 											{
-												string[] separator = new string[]
+												string[] com = { "," };
+												string[] col_name_arr = column_names.Split(com, StringSplitOptions.None);
+												string[] col_length_arr = column_lengths.Split(com, StringSplitOptions.None);
+												string newcoluni = string.Empty;
+												int kc = 0;
+												for (kc = 0; kc < col_name_arr.Length; kc++)
 												{
-												","
-												};
-												string[] array = text10.Split(separator, StringSplitOptions.None);
-												string[] array2 = text11.Split(separator, StringSplitOptions.None);
-												string text12 = string.Empty;
-												int num6 = 0;
-												for (num6 = 0; num6 < array.Length; num6++)
-												{
-													int num7 = int.Parse(array2[num6].ToString());
-													if (num7 >= 256)
+													int col_length = int.Parse(col_length_arr[kc].ToString());
+													if (col_length >= 256)
 													{
-														text12 = string.Concat(new string[]
-														{
-															text12,
-															"`",
-															array[num6].Replace(",", "").TrimEnd(new char[0]),
-															"`(255),"
-														});
+														newcoluni = newcoluni + "`" + col_name_arr[kc].Replace(",", "").TrimEnd() + "`(255),";
 													}
 													else
 													{
-														text12 = string.Concat(new string[]
-														{
-															text12,
-															"`",
-															array[num6].Replace(",", "").TrimEnd(new char[0]),
-															"`,"
-														});
+														newcoluni = newcoluni + "`" + col_name_arr[kc].Replace(",", "").TrimEnd() + "`,";
 													}
 												}
-												text12 = (text12.TrimEnd(new char[]
-												{
-													',',
-													'\n'
-												}) ?? "");
-												arrayList7.RemoveAt(0);
-												arrayList7.Insert(0, text12);
-												array2 = null;
-												array = null;
+												newcoluni = newcoluni.TrimEnd(',', '\n');
+												List_data.RemoveAt(0);
+												List_data.Insert(0, newcoluni);
+												col_length_arr = null;
+												col_name_arr = null;
 											}
 											else
 											{
 												try
 												{
-													arrayList7.RemoveAt(0);
-													int num8 = int.Parse(text11);
-													if (num8 >= 256)
+													List_data.RemoveAt(0);
+													int length = int.Parse(column_lengths);
+													if (length >= 256)
 													{
-														arrayList7.Insert(0, "`" + text10 + "`(255)");
+														List_data.Insert(0, "`" + column_names + "`(255)");
 													}
 													else
 													{
-														arrayList7.Insert(0, "`" + text10 + "`");
+														List_data.Insert(0, "`" + column_names + "`");
 													}
 												}
 												catch
@@ -847,114 +770,92 @@ namespace OracleToMySQL
 										catch
 										{
 										}
-										if (arrayList7[1].ToString().Length > 64)
+										if (List_data[1].ToString().Length > 64)
 										{
-											arrayList7[1] = arrayList7[1].ToString().Remove(63);
+											List_data[1] = List_data[1].ToString().Remove(63);
 										}
-										if (!arrayList7[1].ToString().ToLower().Contains("pk") && !arrayList7[1].ToString().ToLower().Contains("_primary"))
+										if (!List_data[1].ToString().ToLower().Contains("pk") && !List_data[1].ToString().ToLower().Contains("_primary"))
 										{
-											object arg18 = text9;
-											text9 = string.Concat(new object[]
-											{
-											 arg18,
-											 "CREATE unique INDEX `",
-											 arrayList7[1].ToString().ToLower().Replace("`", "``"),
-											 "` ON `",
-											 destdb_name.Text.TrimEnd(new char[0]),
-											 "`.`",
-											 arg7.Replace("`", string.Empty).TrimEnd(new char[0]),
-											 "` (",
-											 arrayList7[0],
-											 ");"
-											});
+											indexquery_Unique = indexquery_Unique + "CREATE unique INDEX `" + List_data[1].ToString().ToLower().Replace("`", "``") + "` ON `" + destdb_name.Text.TrimEnd() + "`.`" + table_name.Replace("`", string.Empty).TrimEnd() + "` (" + List_data[0] + ");";
 										}
-										MySqlCommand mySqlCommand66 = new MySqlCommand();
-										mySqlCommand66.Connection = mySqlConnection;
-										mySqlCommand66.CommandText = text9;
+										MySqlCommand unique_index_cmd = new MySqlCommand();
+										unique_index_cmd.Connection = mySqlConnection;
+										unique_index_cmd.CommandText = indexquery_Unique;
 										try
 										{
-											mySqlCommand66.ExecuteNonQuery();
+											unique_index_cmd.ExecuteNonQuery();
 										}
 										catch
 										{
 											Application.DoEvents();
 										}
-										arrayList7.Clear();
-										text9 = "";
+										List_data.Clear();
+										indexquery_Unique = "";
 									}
-									oracleDataReader4.Dispose();
-									oracleCommand3.Dispose();
+									index_datareader2.Dispose();
+									Out_cmd2.Dispose();
 									//non unique index
-									OracleCommand oracleCommand4 = new OracleCommand();
-									oracleCommand4.CommandText = "SELECT c.index_owner, c.TABLE_NAME,  i.index_name,LISTAGG(c.column_name, ',') WITHIN GROUP (ORDER BY c.COLUMN_POSITION) as column_name ,i.uniqueness, LISTAGG(c.COLUMN_LENGTH, ',') WITHIN GROUP (ORDER BY c.COLUMN_POSITION) as COLUMN_LENGTH ,LISTAGG(c.column_position, ',') WITHIN GROUP (ORDER BY c.column_position) as position, i.tablespace_name ,LISTAGG(c.COLUMN_LENGTH, ',') WITHIN GROUP (ORDER BY c.COLUMN_LENGTH) as Column_len FROM all_ind_columns c, all_indexes i WHERE i.index_name = c.index_name AND i.table_owner = c.table_owner and c.TABLE_NAME=:tableName and c.index_owner=:owner and i.uniqueness='NONUNIQUE' GROUP BY c.index_owner, c.TABLE_NAME, i.tablespace_name, i.uniqueness,  i.index_name";
-									oracleCommand4.Parameters.Add("tableName", list[l]);
-									oracleCommand4.Parameters.Add("owner", connection_check.Oracle_Schema_name_details);
-									oracleCommand4.Connection = oracleConnection;
-									OracleDataReader oracleDataReader5 = oracleCommand4.ExecuteReader();
-									ArrayList arrayList8 = new ArrayList();
-									arrayList8.Clear();
-									string text13 = string.Empty;
-									while (oracleDataReader5.Read())
+									OracleCommand Out_cmd4 = new OracleCommand();
+									Out_cmd4.CommandText = "SELECT c.index_owner, c.TABLE_NAME,  i.index_name,LISTAGG(c.column_name, ',') WITHIN GROUP (ORDER BY c.COLUMN_POSITION) as column_name ,i.uniqueness, LISTAGG(c.COLUMN_LENGTH, ',') WITHIN GROUP (ORDER BY c.COLUMN_POSITION) as COLUMN_LENGTH ,LISTAGG(c.column_position, ',') WITHIN GROUP (ORDER BY c.column_position) as position, i.tablespace_name ,LISTAGG(c.COLUMN_LENGTH, ',') WITHIN GROUP (ORDER BY c.COLUMN_LENGTH) as Column_len FROM all_ind_columns c, all_indexes i WHERE i.index_name = c.index_name AND i.table_owner = c.table_owner and c.TABLE_NAME=:tableName and c.index_owner=:owner and i.uniqueness='NONUNIQUE' GROUP BY c.index_owner, c.TABLE_NAME, i.tablespace_name, i.uniqueness,  i.index_name";
+									Out_cmd4.Parameters.Add("tableName", tables[l]);
+									Out_cmd4.Parameters.Add("owner", connection_check.Oracle_Schema_name_details);
+									Out_cmd4.Connection = oracleConnection;
+									OracleDataReader index_datareader4 = Out_cmd4.ExecuteReader();
+									ArrayList List_data4 = new ArrayList();
+									List_data4.Clear();
+									string nonunique_index_query = string.Empty;
+									while (index_datareader4.Read())
 									{
-										arrayList8.Add(oracleDataReader5[0]);
-										arrayList8.Add(oracleDataReader5[1]);
-										arrayList8.Add(oracleDataReader5[2]);
-										arrayList8.Add(oracleDataReader5[3]);
-										arrayList8.Add(oracleDataReader5[4]);
-										arrayList8.Add(oracleDataReader5[5]);
-										string text14 = "";
-										string text15 = "";
-										text14 = arrayList8[3].ToString().Replace("`", "``");
-										text15 = arrayList8[5].ToString();
+										List_data4.Add(index_datareader4[0]);
+										List_data4.Add(index_datareader4[1]);
+										List_data4.Add(index_datareader4[2]);
+										List_data4.Add(index_datareader4[3]);
+										List_data4.Add(index_datareader4[4]);
+										List_data4.Add(index_datareader4[5]);
+										string column_names = "";
+										string column_lengths = "";
+										column_names = List_data4[3].ToString().Replace("`", "``");
+										column_lengths = List_data4[5].ToString();
 										try
 										{
-											if (text14.Contains(","))
+											if (column_names.Contains(","))
 											{
-												string[] separator2 = new string[]
+												string[] com = { "," };
+												string[] col_name_arr = column_names.Split(com, StringSplitOptions.None);
+												string[] col_length_arr = column_lengths.Split(com, StringSplitOptions.None);
+												string newcoluni = string.Empty;
+												int kc = 0;
+												for (kc = 0; kc < col_name_arr.Length; kc++)
 												{
-												","
-												};
-												string[] array3 = text14.Split(separator2, StringSplitOptions.None);
-												string[] array4 = text15.Split(separator2, StringSplitOptions.None);
-												string text16 = string.Empty;
-												int num9 = 0;
-												for (num9 = 0; num9 < array3.Length; num9++)
-												{
-													int num10 = int.Parse(array4[num9].ToString());
-													if (num10 >= 255)
+													int col_length = int.Parse(col_length_arr[kc].ToString());
+													if (col_length >= 255)
 													{
-														string arg19 = text16;
-														text16 = arg19 + "`" + array3[num9].Replace(",", "").TrimEnd(new char[0]) + "`(255),";
+														newcoluni = newcoluni + "`" + col_name_arr[kc].Replace(",", "").TrimEnd() + "`(255),";
 													}
 													else
 													{
-														string arg20 = text16;
-														text16 = arg20 + "`" + array3[num9].Replace(",", "").TrimEnd(new char[0]) + "`,";
+														newcoluni = newcoluni + "`" + col_name_arr[kc].Replace(",", "").TrimEnd() + "`,";
 													}
 												}
-												text16 = (text16.TrimEnd(new char[]
-												{
-													',',
-													'\n'
-												}) ?? "");
-												arrayList8.RemoveAt(3);
-												arrayList8.Insert(3, text16);
-												array4 = null;
-												array3 = null;
+												newcoluni = newcoluni.TrimEnd(',', '\n');
+												List_data4.RemoveAt(3);
+												List_data4.Insert(3, newcoluni);
+												col_length_arr = null;
+												col_name_arr = null;
 											}
 											else
 											{
 												try
 												{
-													arrayList8.RemoveAt(3);
-													int num11 = int.Parse(text15);
-													if (num11 >= 255)
+													List_data4.RemoveAt(3);
+													int length = int.Parse(column_lengths);
+													if (length >= 255)
 													{
-														arrayList8.Insert(3, "`" + text14 + "`(255)");
+														List_data4.Insert(3, "`" + column_names + "`(255)");
 													}
 													else
 													{
-														arrayList8.Insert(3, "`" + text14 + "`");
+														List_data4.Insert(3, "`" + column_names + "`");
 													}
 												}
 												catch
@@ -965,41 +866,28 @@ namespace OracleToMySQL
 										catch
 										{
 										}
-										if (arrayList8[2].ToString().Length > 64)
+										if (List_data4[2].ToString().Length > 64)
 										{
-											arrayList8[2] = arrayList8[2].ToString().Remove(63);
+											List_data4[2] = List_data4[2].ToString().Remove(63);
 										}
-										if (arrayList8[4].ToString().ToLower().Contains("nonunique"))
+										if (List_data4[4].ToString().ToLower().Contains("nonunique"))
 										{
-											object arg21 = text13;
-											text13 = string.Concat(new object[]
-											{
-											 arg21,
-											 "CREATE INDEX `",
-											 arrayList8[2].ToString().ToLower().Replace("`", "``"),
-											 "` ON `",
-											 destdb_name.Text.TrimEnd(new char[0]),
-											 "`.`",
-											 arg7.Replace("`", string.Empty).TrimEnd(new char[0]),
-											 "` (",
-											 arrayList8[3],
-											 ");"
-											});
+											nonunique_index_query = nonunique_index_query + "CREATE INDEX `" + List_data4[2].ToString().ToLower().Replace("`", "``") + "` ON `" + destdb_name.Text.TrimEnd() + "`.`" + table_name.Replace("`", string.Empty).TrimEnd() + "` (" + List_data4[3] + ");";
 										}
-										MySqlCommand mySqlCommand6 = new MySqlCommand(text13, mySqlConnection);
+										MySqlCommand index_cmd = new MySqlCommand(nonunique_index_query, mySqlConnection);
 										try
 										{
-											mySqlCommand6.ExecuteNonQuery();
+											index_cmd.ExecuteNonQuery();
 										}
 										catch
 										{
 											Application.DoEvents();
 										}
-										arrayList8.Clear();
-										text13 = "";
+										List_data4.Clear();
+										nonunique_index_query = "";
 									}
-									oracleCommand4.Dispose();
-									oracleDataReader5.Dispose();
+									Out_cmd4.Dispose();
+									index_datareader4.Dispose();
 								}
 								catch
 								{
@@ -1016,21 +904,21 @@ namespace OracleToMySQL
 							label4.Text = "Be Patient while Calculating total Records....";
 							try
 							{
-								OracleCommand oracleCommand5 = new OracleCommand();
-								oracleCommand5.CommandText = "select count(*) from " + connection_check.Oracle_Schema_name_details + ".\"" + list[l] + "\"";
-								oracleCommand5.Connection = oracleConnection;
+								OracleCommand count_cmd = new OracleCommand();
+								count_cmd.CommandText = "select count(*) from " + connection_check.Oracle_Schema_name_details + ".\"" + tables[l] + "\"";
+								count_cmd.Connection = oracleConnection;
 								Application.DoEvents();
-								OracleDataReader oracleDataReader6 = oracleCommand5.ExecuteReader();
-								if (oracleDataReader6.HasRows)
+								OracleDataReader count_reader = count_cmd.ExecuteReader();
+								if (count_reader.HasRows)
 								{
 									count_rows = 0;
-									while (oracleDataReader6.Read())
+									while (count_reader.Read())
 									{
-										count_rows = Convert.ToInt32(oracleDataReader6[0]);
+										count_rows = Convert.ToInt32(count_reader[0]);
 									}
 								}
-								oracleCommand5.Dispose();
-								oracleDataReader6.Dispose();
+								count_cmd.Dispose();
+								count_reader.Dispose();
 							}
 							catch
 							{
@@ -1045,14 +933,14 @@ namespace OracleToMySQL
 							progressBar2.Maximum = count_rows;
 							if (count_rows != 0)
 							{
-								OracleCommand oracleCommand6 = new OracleCommand("Select * from " + connection_check.Oracle_Schema_name_details + ".\"" + list[l] + "\"", oracleConnection);
-								oracleCommand6.InitialLONGFetchSize = -1;
-								oracleCommand6.InitialLOBFetchSize = -1;
-								OracleDataReader oracleDataReader7 = oracleCommand6.ExecuteReader();
+								OracleCommand rows_cmd = new OracleCommand("Select * from " + connection_check.Oracle_Schema_name_details + ".\"" + tables[l] + "\"", oracleConnection);
+								rows_cmd.InitialLONGFetchSize = -1;
+								rows_cmd.InitialLOBFetchSize = -1;
+								OracleDataReader rows_reader = rows_cmd.ExecuteReader();
 								Application.UseWaitCursor = false;
-								int num12 = 0;
-								int num13 = 0;
-								while (oracleDataReader7.Read())
+								int rows_done = 0;
+								int rows_since_flush = 0;
+								while (rows_reader.Read())
 								{
 									Skip_Cons_counter++;
 									if (Skip_Cons_counter > 10)
@@ -1061,14 +949,14 @@ namespace OracleToMySQL
 									}
 									Application.UseWaitCursor = false;
 									Application.DoEvents();
-									num13++;
-									if (num13 == 500)
+									rows_since_flush++;
+									if (rows_since_flush == 500)
 									{
-										if (!(connection_check.Oracle_Schema_name_details == "XDB"))
+										if (connection_check.Oracle_Schema_name_details != "XDB")
 										{
 											MemoryManagement.FlushMemory();
 										}
-										num13 = 0;
+										rows_since_flush = 0;
 									}
 									if (values_verify == 1)
 									{
@@ -1095,7 +983,7 @@ namespace OracleToMySQL
 														try
 														{
 															Data_table_Datatype_change(ref dataTable);
-															dataRow[j] = oracleDataReader7.GetOracleIntervalYM(j);
+															dataRow[j] = rows_reader.GetOracleIntervalYM(j);
 															continue;
 														}
 														catch
@@ -1103,7 +991,7 @@ namespace OracleToMySQL
 															try
 															{
 																Application.DoEvents();
-																dataRow[j] = oracleDataReader7.GetValue(j);
+																dataRow[j] = rows_reader.GetValue(j);
 															}
 															catch
 															{
@@ -1115,7 +1003,7 @@ namespace OracleToMySQL
 													{
 														try
 														{
-															dataRow[j] = oracleDataReader7.GetOracleIntervalYM(j);
+															dataRow[j] = rows_reader.GetOracleIntervalYM(j);
 															continue;
 														}
 														catch
@@ -1123,7 +1011,7 @@ namespace OracleToMySQL
 															try
 															{
 																Application.DoEvents();
-																dataRow[j] = oracleDataReader7.GetValue(j);
+																dataRow[j] = rows_reader.GetValue(j);
 															}
 															catch
 															{
@@ -1131,7 +1019,7 @@ namespace OracleToMySQL
 															continue;
 														}
 													}
-													dataRow[j] = oracleDataReader7.GetValue(j);
+													dataRow[j] = rows_reader.GetValue(j);
 													continue;
 
 												}
@@ -1141,7 +1029,7 @@ namespace OracleToMySQL
 													{
 														if (dataTable.Columns[j].DataType.Name == "Decimal")
 														{
-															OracleDecimal oracleDecimal = oracleDataReader7.GetOracleDecimal(j);
+															OracleDecimal oracleDecimal = rows_reader.GetOracleDecimal(j);
 															dataRow[j] = Convert.ToDecimal(oracleDecimal.ToDouble());
 
 														}
@@ -1150,9 +1038,9 @@ namespace OracleToMySQL
 													{
 														try
 														{
-															OracleDecimal oracleDecimal2 = oracleDataReader7.GetOracleDecimal(j);
-															string text17 = oracleDecimal2.ToString().Remove(17);
-															dataRow[j] = text17;
+															OracleDecimal oracleDecimal = rows_reader.GetOracleDecimal(j);
+															string val_dec = oracleDecimal.ToString().Remove(17);
+															dataRow[j] = val_dec;
 														}
 														catch
 														{
@@ -1167,263 +1055,248 @@ namespace OracleToMySQL
 										catch
 										{
 										}
-										foreach (DataRow dataRow3 in dataTable.Rows)
+										foreach (DataRow row in dataTable.Rows)
 										{
-											label4.Text = "Table row conversion in progress:" + num12 + "/" + count_rows;
-											progressBar2.Value = num12;
-											string text18 = "Insert Into `" + destdb_name.Text.TrimEnd(new char[0]) + "`.`" + arg7.Replace("`", string.Empty).TrimEnd(new char[0]) + "` Values (";
-											MySqlCommand mySqlCommand8 = new MySqlCommand();
-											mySqlCommand8.Connection = mySqlConnection;
-											string text19 = "";
+											label4.Text = "Table row conversion in progress:" + rows_done + "/" + count_rows;
+											progressBar2.Value = rows_done;
+											string insertDataCmd = "Insert Into `" + destdb_name.Text.TrimEnd() + "`.`" + table_name.Replace("`", string.Empty).TrimEnd() + "` Values (";
+											MySqlCommand insert_cmd = new MySqlCommand();
+											insert_cmd.Connection = mySqlConnection;
+											string myColValue = "";
 											foreach (DataColumn dataColumn in dataTable.Columns)
 											{
-												text19 = Convert.ToString(dataRow3[dataColumn], CultureInfo.InvariantCulture);
-												text19 = text19.TrimEnd(new char[0]);
+												myColValue = Convert.ToString(row[dataColumn], CultureInfo.InvariantCulture);
+												myColValue = myColValue.TrimEnd();
 												if (dataColumn.DataType.Name == "String")
 												{
 													if (dataColumn.AllowDBNull)
 													{
-														if (text19 == "")
+														if (myColValue == "")
 														{
-															text19 = "Null";
-															text18 = text18 + " " + text19 + " ,";
+															myColValue = "Null";
+															insertDataCmd = insertDataCmd + " " + myColValue + " ,";
 														}
 														else
 														{
-															text18 = text18 + " " + AddValue(mySqlCommand8, text19) + " , ";
+															insertDataCmd = insertDataCmd + " " + AddValue(insert_cmd, myColValue) + " , ";
 														}
 													}
-													else if (text19 == "")
+													else if (myColValue == "")
 													{
-														text19 = "";
-														text18 = text18 + " '" + text19 + "' ,";
+														myColValue = "";
+														insertDataCmd = insertDataCmd + " '" + myColValue + "' ,";
 													}
 													else
 													{
-														text18 = text18 + " " + AddValue(mySqlCommand8, text19) + " , ";
+														insertDataCmd = insertDataCmd + " " + AddValue(insert_cmd, myColValue) + " , ";
 													}
 												}
 												else if (dataColumn.DataType.Name == "Double")
 												{
-													if (text19 == "")
+													if (myColValue == "")
 													{
-														text19 = "Null";
-														text18 = text18 + " " + text19 + " ,";
+														myColValue = "Null";
+														insertDataCmd = insertDataCmd + " " + myColValue + " ,";
 													}
 													else
 													{
-														text18 = text18 + "  " + AddValue(mySqlCommand8, text19) + " ,";
+														insertDataCmd = insertDataCmd + "  " + AddValue(insert_cmd, myColValue) + " ,";
 													}
 												}
 												else if (dataColumn.DataType.Name == "Decimal")
 												{
-													if (text19 == "")
+													if (myColValue == "")
 													{
-														text19 = "Null";
-														text18 = text18 + " " + text19 + " ,";
+														myColValue = "Null";
+														insertDataCmd = insertDataCmd + " " + myColValue + " ,";
 													}
 													else
 													{
-														text18 = text18 + "  " + AddValue(mySqlCommand8, text19) + " ,";
+														insertDataCmd = insertDataCmd + "  " + AddValue(insert_cmd, myColValue) + " ,";
 													}
 												}
 												else if (dataColumn.DataType.Name == "Object")
 												{
-													if (text19 == "")
+													if (myColValue == "")
 													{
-														text19 = "Null";
-														text18 = text18 + " " + text19 + " ,";
+														myColValue = "Null";
+														insertDataCmd = insertDataCmd + " " + myColValue + " ,";
 													}
 													else
 													{
-														text18 = text18 + " " + AddValue(mySqlCommand8, SoapHexBinary.Parse(text19.Substring(2)).Value) + ",";
+														insertDataCmd = insertDataCmd + " " + AddValue(insert_cmd, SoapHexBinary.Parse(myColValue.Substring(2)).Value) + ",";
 													}
 												}
-												else if (dataColumn.DataType.Name == "DateTime" && text19.Contains("12:00:00"))
+												else if (dataColumn.DataType.Name == "DateTime" && myColValue.Contains("12:00:00"))
 												{
-													if (text19 == "")
+													if (myColValue == "")
 													{
-														text19 = "Null";
-														text18 = text18 + " " + text19 + " ,";
+														myColValue = "Null";
+														insertDataCmd = insertDataCmd + " " + myColValue + " ,";
 													}
-													else if (text19.Contains("12:00:00"))
+													else if (myColValue.Contains("12:00:00"))
 													{
 														try
 														{
-															DateTime v = DateTime.Parse(text19, CultureInfo.InvariantCulture);
-															text19 = v.ToString("yyyy-MM-dd");
-															string text20 = v.ToString("HH:mm:ss");
-															string[] array5 = text19.Split(new char[]
+															DateTime date_value = DateTime.Parse(myColValue, CultureInfo.InvariantCulture);
+															myColValue = date_value.ToString("yyyy-MM-dd");
+															string innertime = date_value.ToString("HH:mm:ss");
+															string[] array = myColValue.Split('-');
+															int year = int.Parse(array[0]);
+															if (year < 1753)
 															{
-										 '-'
-															});
-															int num17 = int.Parse(array5[0]);
-															if (num17 < 1753)
-															{
-																text18 += "'1753-01-01'  ,";
-																text20 = string.Empty;
+																insertDataCmd += "'1753-01-01'  ,";
+																innertime = string.Empty;
 															}
 															else
 															{
-																string arg22 = text18;
-																text18 = arg22 + " " + AddValue(mySqlCommand8, text19 + " " + text20) + " ,";
-																text20 = string.Empty;
+																insertDataCmd = insertDataCmd + " " + AddValue(insert_cmd, myColValue + " " + innertime) + " ,";
+																innertime = string.Empty;
 															}
 														}
 														catch
 														{
 															Application.UseWaitCursor = false;
-															text18 += "Null ,";
+															insertDataCmd += "Null ,";
 														}
 													}
 												}
 												else if (dataColumn.DataType.Name == "DateTime")
 												{
-													if (text19 == "")
+													if (myColValue == "")
 													{
-														text19 = "Null";
-														text18 = text18 + " " + text19 + " ,";
+														myColValue = "Null";
+														insertDataCmd = insertDataCmd + " " + myColValue + " ,";
 													}
 													else
 													{
 														try
 														{
-															DateTime v2 = DateTime.Parse(text19, CultureInfo.InvariantCulture);
-															string str = v2.ToString("yyyy-MM-dd");
-															string[] array6 = str.Split(new char[]
+															DateTime date_value = DateTime.Parse(myColValue, CultureInfo.InvariantCulture);
+															string datestring = date_value.ToString("yyyy-MM-dd");
+															string[] array = datestring.Split('-');
+															int year = int.Parse(array[0]);
+															if (year < 1753)
 															{
-										 '-'
-															});
-															int num18 = int.Parse(array6[0]);
-															if (num18 < 1753)
-															{
-																text18 += "'1753-01-01' ,";
+																insertDataCmd += "'1753-01-01' ,";
 															}
 															else
 															{
-																text19 = v2.ToString("yyyy-MM-dd HH:mm:ss");
-																text19 = text19.Replace("PM", string.Empty).Replace("AM", string.Empty);
-																text18 = text18 + " " + AddValue(mySqlCommand8, text19) + " ,";
+																myColValue = date_value.ToString("yyyy-MM-dd HH:mm:ss");
+																myColValue = myColValue.Replace("PM", string.Empty).Replace("AM", string.Empty);
+																insertDataCmd = insertDataCmd + " " + AddValue(insert_cmd, myColValue) + " ,";
 															}
 														}
 														catch
 														{
 															Application.UseWaitCursor = false;
-															text18 += "Null ,";
+															insertDataCmd += "Null ,";
 														}
 													}
 												}
 												else if (dataColumn.DataType.Name == "TimeSpan")
 												{
-													if (text19 == "")
+													if (myColValue == "")
 													{
-														text19 = "Null";
-														text18 = text18 + " " + text19 + " ,";
+														myColValue = "Null";
+														insertDataCmd = insertDataCmd + " " + myColValue + " ,";
 													}
 													else
 													{
 														try
 														{
-															text19 = text19.Replace("PM", "");
-															text19 = text19.Replace("AM", "");
-															text18 = text18 + " " + AddValue(mySqlCommand8, text19) + " ,";
+															myColValue = myColValue.Replace("PM", "");
+															myColValue = myColValue.Replace("AM", "");
+															insertDataCmd = insertDataCmd + " " + AddValue(insert_cmd, myColValue) + " ,";
 														}
 														catch
 														{
 															Application.UseWaitCursor = false;
-															string[] array7 = text19.Split(new char[] {
-										 ':'
-															});
-															string text21 = array7[0].ToString();
-															if (text21.Contains("."))
+															string[] array = myColValue.Split(':');
+															string dd = array[0].ToString();
+															if (dd.Contains("."))
 															{
-																text19 = "00:" + array7[1].ToString() + ":" + array7[2].ToString();
-																text18 = text18 + " " + AddValue(mySqlCommand8, text19) + " ,";
+																myColValue = "00:" + array[1].ToString() + ":" + array[2].ToString();
+																insertDataCmd = insertDataCmd + " " + AddValue(insert_cmd, myColValue) + " ,";
 															}
 														}
 													}
 												}
 												else if (dataColumn.DataType.Name == "UInt64")
 												{
-													if (text19 == "")
+													if (myColValue == "")
 													{
-														text19 = "Null";
-														text18 = text18 + " " + text19 + " ,";
+														myColValue = "Null";
+														insertDataCmd = insertDataCmd + " " + myColValue + " ,";
 													}
 													else
 													{
-														text18 = text18 + " " + AddValue(mySqlCommand8, text19) + " ,";
+														insertDataCmd = insertDataCmd + " " + AddValue(insert_cmd, myColValue) + " ,";
 													}
 												}
 												else if (dataColumn.DataType.Name == "Int64")
 												{
-													if (text19 == "")
+													if (myColValue == "")
 													{
-														text19 = "Null";
-														text18 = text18 + " " + text19 + " ,";
+														myColValue = "Null";
+														insertDataCmd = insertDataCmd + " " + myColValue + " ,";
 													}
 													else
 													{
-														text18 = text18 + " " + AddValue(mySqlCommand8, text19) + " ,";
+														insertDataCmd = insertDataCmd + " " + AddValue(insert_cmd, myColValue) + " ,";
 													}
 												}
 												else if (dataColumn.AllowDBNull)
 												{
-													if (text19 == "")
+													if (myColValue == "")
 													{
-														text19 = "Null";
-														text18 = text18 + " " + text19 + " ,";
+														myColValue = "Null";
+														insertDataCmd = insertDataCmd + " " + myColValue + " ,";
 													}
-													else if (text19.ToLower() == "true")
+													else if (myColValue.ToLower() == "true")
 													{
-														text18 += " '1' , ";
+														insertDataCmd += " '1' , ";
 													}
-													else if (text19.ToLower() == "false")
+													else if (myColValue.ToLower() == "false")
 													{
-														text18 += " '0' , ";
+														insertDataCmd += " '0' , ";
 													}
 													else
 													{
-														text18 = text18 + " " + AddValue(mySqlCommand8, text19) + " , ";
+														insertDataCmd = insertDataCmd + " " + AddValue(insert_cmd, myColValue) + " , ";
 													}
 												}
-												else if (text19 == "")
+												else if (myColValue == "")
 												{
-													text19 = "";
-													text18 = text18 + " " + text19 + " ,";
+													myColValue = "";
+													insertDataCmd = insertDataCmd + " " + myColValue + " ,";
 												}
-												else if (text19.ToLower() == "true")
+												else if (myColValue.ToLower() == "true")
 												{
-													text18 += " '1' , ";
+													insertDataCmd += " '1' , ";
 												}
-												else if (text19.ToLower() == "false")
+												else if (myColValue.ToLower() == "false")
 												{
-													text18 += " '0' , ";
+													insertDataCmd += " '0' , ";
 												}
 												else
 												{
-													text18 = text18 + " " + AddValue(mySqlCommand8, text19) + " , ";
+													insertDataCmd = insertDataCmd + " " + AddValue(insert_cmd, myColValue) + " , ";
 												}
-												text19 = string.Empty;
+												myColValue = string.Empty;
 											}
-											text18 = text18.TrimEnd(new char[0]);
-											text18 = (text18.TrimEnd(new char[]
-											{
-											 ','
-											}) ?? "");
-											text18 = (text18.TrimEnd(new char[]
-											{
-											 ','
-											}) ?? "") + ")";
-											mySqlCommand8.CommandText = text18;
+											insertDataCmd = insertDataCmd.TrimEnd();
+											insertDataCmd = insertDataCmd.TrimEnd(',');
+											insertDataCmd = insertDataCmd.TrimEnd(',') + ")";
+											insert_cmd.CommandText = insertDataCmd;
 											try
 											{
-												mySqlCommand8.ExecuteNonQuery();
-												mySqlCommand8.Dispose();
+												insert_cmd.ExecuteNonQuery();
+												insert_cmd.Dispose();
 											}
 											catch (MySqlException myex)
 											{
-												Conversion_failed(list[l], myex);
+												Conversion_failed(tables[l], myex);
 												if (myex.Number == 1042 || myex.Number == 0 || myex.Number == 1149 || myex.Number == 1146)
 												{
 													Receiver_lost_connection = "1042";
@@ -1431,21 +1304,21 @@ namespace OracleToMySQL
 											}
 											catch (OracleException ex)
 											{
-												Conversion_failed(list[l], ex);
+												Conversion_failed(tables[l], ex);
 											}
 											catch (Exception ex)
 											{
-												Conversion_failed(list[l], ex);
+												Conversion_failed(tables[l], ex);
 											}
-											text18 = string.Empty;
+											insertDataCmd = string.Empty;
 											break;
 										}
-										num12++;
+										rows_done++;
 										dataTable.Rows.Clear();
 									}
 									catch
 									{
-										num12++;
+										rows_done++;
 										dataTable.Rows.Clear();
 									}
 									if (Receiver_lost_connection == "1042")
@@ -1453,18 +1326,18 @@ namespace OracleToMySQL
 										break;
 									}
 								}
-								oracleCommand6.Dispose();
-								oracleDataReader7.Dispose();
+								rows_cmd.Dispose();
+								rows_reader.Dispose();
 							}
 							label4.Text = "";
 						}
 						catch (OracleException ex)
 						{
-							Conversion_failed(list[l], ex);
+							Conversion_failed(tables[l], ex);
 						}
 						catch (MySqlException myex)
 						{
-							Conversion_failed(list[l], myex);
+							Conversion_failed(tables[l], myex);
 							if (myex.Number == 1042 || myex.Number == 0 || myex.Number == 1149 || myex.Number == 1146)
 							{
 								Receiver_lost_connection = "1042";
@@ -1472,24 +1345,24 @@ namespace OracleToMySQL
 						}
 						catch (Exception ex)
 						{
-							Conversion_failed(list[l], ex);
+							Conversion_failed(tables[l], ex);
 						}
 					}
 					catch (OracleException ex)
 					{
-						Conversion_failed(list[l], ex);
+						Conversion_failed(tables[l], ex);
 					}
 					catch (MySqlException ex)
 					{
-						Conversion_failed(list[l], ex);
+						Conversion_failed(tables[l], ex);
 					}
 					catch (Exception ex)
 					{
-						Conversion_failed(list[l], ex);
+						Conversion_failed(tables[l], ex);
 					}
 					dataTable.Clear();
 					dataTable.Dispose();
-					if (!(connection_check.Oracle_Schema_name_details == "XDB"))
+					if (connection_check.Oracle_Schema_name_details != "XDB")
 					{
 						MemoryManagement.FlushMemory();
 					}
@@ -1521,73 +1394,60 @@ namespace OracleToMySQL
 				{
 				}
 
-				if (!(label8.Text == "true3"))
+				if (label8.Text != "true3")
 				{
-					string text24 = string.Empty;
-					ArrayList arrayList10 = new ArrayList();
-					MySqlCommand mySqlCommand10 = new MySqlCommand();
-					mySqlCommand10.Connection = mySqlConnection;
+					string fkeyquery = string.Empty;
+					ArrayList fkList = new ArrayList();
+					MySqlCommand foreign_key_cmd = new MySqlCommand();
+					foreign_key_cmd.Connection = mySqlConnection;
 					try
 					{
-						OracleCommand oracleCommand7 = new OracleCommand();
-						oracleCommand7.Connection = oracleConnection;
-						oracleCommand7.CommandText = "SELECT a.constraint_name, a.table_name,"
+						OracleCommand Out_cmd1 = new OracleCommand();
+						Out_cmd1.Connection = oracleConnection;
+						Out_cmd1.CommandText = "SELECT a.constraint_name, a.table_name,"
 							+ "LISTAGG(a.column_name, ',') WITHIN GROUP (ORDER BY a.position) as column_name, c.owner, c_pk.table_name as r_table_name,LISTAGG(b.column_name, ',') WITHIN GROUP (ORDER BY b.position) as r_column_name "
 							+ "FROM all_cons_columns a JOIN all_constraints c ON a.owner = c.owner  AND a.constraint_name = c.constraint_name JOIN all_constraints c_pk ON c.r_owner = c_pk.owner  AND c.r_constraint_name = c_pk.constraint_name"
 							+ " JOIN all_cons_columns b ON C_PK.owner = b.owner AND  C_PK.CONSTRAINT_NAME = b.constraint_name AND b.POSITION = a.POSITION  "
 							+ "WHERE c.constraint_type = 'R' and c.OWNER=:owner group by a.constraint_name,a.table_name,c.owner, c_pk.table_name";
-						oracleCommand7.Parameters.Add("owner", connection_check.Oracle_Schema_name_details);
-						OracleDataReader oracleDataReader9 = oracleCommand7.ExecuteReader();
-						while (oracleDataReader9.Read())
+						Out_cmd1.Parameters.Add("owner", connection_check.Oracle_Schema_name_details);
+						OracleDataReader index_datareader3 = Out_cmd1.ExecuteReader();
+						while (index_datareader3.Read())
 						{
 							Application.DoEvents();
-							arrayList10.Add(oracleDataReader9[0].ToString());
-							arrayList10.Add(oracleDataReader9[1].ToString());
-							arrayList10.Add(oracleDataReader9[2].ToString());
-							arrayList10.Add(oracleDataReader9[4].ToString());
-							arrayList10.Add(oracleDataReader9[5].ToString());
-							text24 = string.Concat(new string[]
-							{
-			 "Alter table `",
-			 arrayList10[1].ToString().TrimEnd(new char[0]).Replace("`", "``"),
-			 "` ADD CONSTRAINT `",
-			 arrayList10[0].ToString().Replace("`", "``"),
-			 "`  FOREIGN KEY  (",
-			 QuoteNameList(arrayList10[2].ToString().TrimEnd(new char[0])),
-			 ") REFERENCES `",
-			 arrayList10[3].ToString().TrimEnd(new char[0]).Replace("`", "``"),
-			 "`(",
-			 QuoteNameList(arrayList10[4].ToString().TrimEnd(new char[0])),
-			 ") ON DELETE CASCADE ON UPDATE CASCADE;"
-							});
+							fkList.Add(index_datareader3[0].ToString());
+							fkList.Add(index_datareader3[1].ToString());
+							fkList.Add(index_datareader3[2].ToString());
+							fkList.Add(index_datareader3[4].ToString());
+							fkList.Add(index_datareader3[5].ToString());
+							fkeyquery = "Alter table `" + fkList[1].ToString().TrimEnd().Replace("`", "``") + "` ADD CONSTRAINT `" + fkList[0].ToString().Replace("`", "``") + "`  FOREIGN KEY  (" + QuoteNameList(fkList[2].ToString().TrimEnd()) + ") REFERENCES `" + fkList[3].ToString().TrimEnd().Replace("`", "``") + "`(" + QuoteNameList(fkList[4].ToString().TrimEnd()) + ") ON DELETE CASCADE ON UPDATE CASCADE;";
 							try
 							{
-								mySqlCommand10.Connection = mySqlConnection;
-								mySqlCommand10.CommandText = "Use `" + destdb_name.Text.TrimEnd(new char[0]) + "`;SET FOREIGN_KEY_CHECKS=0";
+								foreign_key_cmd.Connection = mySqlConnection;
+								foreign_key_cmd.CommandText = "Use `" + destdb_name.Text.TrimEnd() + "`;SET FOREIGN_KEY_CHECKS=0";
 								try
 								{
-									mySqlCommand10.ExecuteNonQuery();
+									foreign_key_cmd.ExecuteNonQuery();
 								}
 								catch
 								{
 									Application.DoEvents();
 									Application.UseWaitCursor = false;
 								}
-								mySqlCommand10.CommandText = text24;
-								mySqlCommand10.ExecuteNonQuery();
-								arrayList10.Clear();
+								foreign_key_cmd.CommandText = fkeyquery;
+								foreign_key_cmd.ExecuteNonQuery();
+								fkList.Clear();
 							}
 							catch
 							{
 								Application.DoEvents();
 								Application.UseWaitCursor = false;
-								arrayList10.Clear();
+								fkList.Clear();
 							}
-							text24 = string.Empty;
-							arrayList10.Clear();
+							fkeyquery = string.Empty;
+							fkList.Clear();
 						}
-						oracleCommand7.Dispose();
-						oracleDataReader9.Dispose();
+						Out_cmd1.Dispose();
+						index_datareader3.Dispose();
 					}
 					catch
 					{
@@ -1604,7 +1464,7 @@ namespace OracleToMySQL
 				lblProg.Text = "";
 				Table_Count.Text = "";
 				label4.Text = "";
-				list.Clear();
+				tables.Clear();
 				if (oracleConnection.State == ConnectionState.Open)
 				{
 					oracleConnection.Close();
@@ -1657,6 +1517,7 @@ namespace OracleToMySQL
 			}
 		}
 
+		/*** Adds a value of the INSERT as a parameter of its command; returns the name that stands for it in the text.***/
 		private static string AddValue(MySqlCommand command, object value)
 		{
 			string name = "@p" + command.Parameters.Count;
