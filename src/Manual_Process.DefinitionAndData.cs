@@ -109,54 +109,54 @@ namespace OracleToMySQL
             }
             else
             {
-            OracleConnection n = null;
-            MySqlConnection p = null;
+            OracleConnection oracleConn = null;
+            MySqlConnection mySqlCon = null;
             try
             {
-                string e = "Data Source=(DESCRIPTION=(ADDRESS=(PROTOCOL=tcp)(HOST=" + connection_check.Oracle_ServerName_details + ")(PORT=" + connection_check.Oracle_PortNo_details + ")) (CONNECT_DATA=(SERVICE_NAME=" + connection_check.Oracle_Service_name_details + ")));User Id=" + connection_check.Oracle_UserName_details + ";Password=" + connection_check.Oracle_Password_details + ";";
-                n = new OracleConnection(e);
-                n.Open();
+                string ConnectionString = "Data Source=(DESCRIPTION=(ADDRESS=(PROTOCOL=tcp)(HOST=" + connection_check.Oracle_ServerName_details + ")(PORT=" + connection_check.Oracle_PortNo_details + ")) (CONNECT_DATA=(SERVICE_NAME=" + connection_check.Oracle_Service_name_details + ")));User Id=" + connection_check.Oracle_UserName_details + ";Password=" + connection_check.Oracle_Password_details + ";";
+                oracleConn = new OracleConnection(ConnectionString);
+                oracleConn.Open();
 
-                string o = "server='" + connection_check.mysqlServername_details + "';userid='" + connection_check.mysqlusername_details + "';password='" + connection_check.mysqlpassword_details + "';Port='" + connection_check.mysqlport_details + "';charset=utf8;Connection LifeTime=0;";
-                p = new MySqlConnection(o);
-                p.Open();
+                string myConnectionString = "server='" + connection_check.mysqlServername_details + "';userid='" + connection_check.mysqlusername_details + "';password='" + connection_check.mysqlpassword_details + "';Port='" + connection_check.mysqlport_details + "';charset=utf8;Connection LifeTime=0;";
+                mySqlCon = new MySqlConnection(myConnectionString);
+                mySqlCon.Open();
 
-                List<string> p_list = new List<string>();
-                p_list.Clear();
-                List<string> tables_views_total_q = new List<string>();
-                tables_views_total_q.Clear();
+                List<string> tables = new List<string>();
+                tables.Clear();
+                List<string> views = new List<string>();
+                views.Clear();
 
-                for (int f = 0; f <= chktb.CheckedItems.Count - 1; f++)
+                for (int i = 0; i <= chktb.CheckedItems.Count - 1; i++)
                 {
-                    p_list.Add(chktb.CheckedItems[f].ToString());
+                    tables.Add(chktb.CheckedItems[i].ToString());
                 }
-                connection_check.checked_tables_total = p_list.Count;
+                connection_check.checked_tables_total = tables.Count;
 
                 if (connection_check.total_views > 0)
                 {
                     for (int view = 0; view <= connection_check.total_views - 1; view++)
                     {
-                        tables_views_total_q.Add(connection_check.NextFormsArrayList[view].ToString());
+                        views.Add(connection_check.NextFormsArrayList[view].ToString());
                     }
 
                 }
-                connection_check.checked_views_total = tables_views_total_q.Count;
+                connection_check.checked_views_total = views.Count;
 
                 int current_position = 0;
                 int expected_position_view = 0;
 
-                if (p_list.Count > 0)
+                if (tables.Count > 0)
                 {
-                    current_position = p_list.Count;
+                    current_position = tables.Count;
                 }
                 else
                 {
                     current_position = 0;
                 }
 
-                expected_position_view = p_list.Count;
+                expected_position_view = tables.Count;
 
-                int tbl_viewsTotal_converted = (p_list.Count + tables_views_total_q.Count);
+                int tbl_viewsTotal_converted = (tables.Count + views.Count);
 
                 for (int adder = 0; adder <= tbl_viewsTotal_converted - 1; adder++)
                 {
@@ -165,7 +165,7 @@ namespace OracleToMySQL
 
                         if (adder == current_position)
                         {
-                            p_list.Insert(adder, tables_views_total_q[adder - expected_position_view]);
+                            tables.Insert(adder, views[adder - expected_position_view]);
                             current_position++;
                         }
 
@@ -176,7 +176,7 @@ namespace OracleToMySQL
                 connection_check.total_views = 0;
                 expected_position_view = 0;
                 current_position = 0;
-                tables_views_total_q.Clear();
+                views.Clear();
 
                 progressBar1.Minimum = 0;
                 progressBar1.Maximum = tbl_viewsTotal_converted;
@@ -185,18 +185,18 @@ namespace OracleToMySQL
                 int collect_Garbage = 0;
 
                 Oracle.DataAccess.Client.OracleCommand cmd;
-                List<string> data_cmd2;
-                List<string> alldatatypelist;
-                List<string> name_collection_list;
-                Oracle.DataAccess.Client.OracleCommand identitycheck;
-                ArrayList data_type_lst_previous;
-                ArrayList column_count_pre;
-                Oracle.DataAccess.Client.OracleDataReader select_reader;
-                Oracle.DataAccess.Client.OracleCommand select_reader1;
+                List<string> list_type;
+                List<string> data_types;
+                List<string> column_name_list;
+                Oracle.DataAccess.Client.OracleCommand source_cmd;
+                ArrayList data_length;
+                ArrayList column_name;
+                Oracle.DataAccess.Client.OracleDataReader Out_DataReader;
+                Oracle.DataAccess.Client.OracleCommand Out_cmd;
                 OracleDataAdapter da;
 
 
-                for (int q_list = 0; q_list <= tbl_viewsTotal_converted - 1; q_list++)
+                for (int table_no = 0; table_no <= tbl_viewsTotal_converted - 1; table_no++)
                 {
                     collect_Garbage++;
                     Convert_DB_Counter = 0;
@@ -239,13 +239,13 @@ namespace OracleToMySQL
                         progressBar2.Show();
                         button4.Visible = true;
                         button5.Visible = true;
-                        Table_Count.Text = (q_list + 1) + " of " + tbl_viewsTotal_converted + " Table(s) are converted.";
-                        progressBar1.Value = q_list;
+                        Table_Count.Text = (table_no + 1) + " of " + tbl_viewsTotal_converted + " Table(s) are converted.";
+                        progressBar1.Value = table_no;
 
-                        cmd = new OracleCommand("select * from " + connection_check.Oracle_Schema_name_details + ".\"" + p_list[q_list] + "\"", n);
+                        cmd = new OracleCommand("select * from " + connection_check.Oracle_Schema_name_details + ".\"" + tables[table_no] + "\"", oracleConn);
                         da = new OracleDataAdapter(cmd);
-                        data_cmd2 = new List<string>();
-                        data_cmd2.Clear();
+                        list_type = new List<string>();
+                        list_type.Clear();
 
                         #region columnmapping maps all data types
                         try
@@ -254,227 +254,227 @@ namespace OracleToMySQL
                         }
                         catch
                         {
-                            n.Close();
-                            n.Open();
+                            oracleConn.Close();
+                            oracleConn.Open();
 
-                            alldatatypelist = new List<string>();
-                            alldatatypelist.Clear();
-                            name_collection_list = new List<string>();
-                            name_collection_list.Clear();
-                            Oracle.DataAccess.Client.OracleDataReader MyReader = null;
+                            data_types = new List<string>();
+                            data_types.Clear();
+                            column_name_list = new List<string>();
+                            column_name_list.Clear();
+                            Oracle.DataAccess.Client.OracleDataReader sourceDataReader = null;
 
-                            identitycheck = new Oracle.DataAccess.Client.OracleCommand("SELECT * FROM all_tab_columns WHERE table_name=:tbl AND Owner=:own order by COLUMN_ID", n);
-                            identitycheck.BindByName = true;
-                            identitycheck.Parameters.Add("tbl", p_list[q_list]);
-                            identitycheck.Parameters.Add("own", connection_check.Oracle_Schema_name_details);
-                            MyReader = identitycheck.ExecuteReader();
+                            source_cmd = new Oracle.DataAccess.Client.OracleCommand("SELECT * FROM all_tab_columns WHERE table_name=:tbl AND Owner=:own order by COLUMN_ID", oracleConn);
+                            source_cmd.BindByName = true;
+                            source_cmd.Parameters.Add("tbl", tables[table_no]);
+                            source_cmd.Parameters.Add("own", connection_check.Oracle_Schema_name_details);
+                            sourceDataReader = source_cmd.ExecuteReader();
 
-                            data_cmd2.Add("bfile");
-                            data_cmd2.Add("blob");
-                            data_cmd2.Add("char");
-                            data_cmd2.Add("clob");
-                            data_cmd2.Add("date");
-                            data_cmd2.Add("interval day to second");
-                            data_cmd2.Add("interval day to month");
-                            data_cmd2.Add("long");
-                            data_cmd2.Add("long raw");
-                            data_cmd2.Add("nclob");
-                            data_cmd2.Add("nchar");
-                            data_cmd2.Add("number");
-                            data_cmd2.Add("nvarchar2");
-                            data_cmd2.Add("raw");
-                            data_cmd2.Add("ref cursor");
-                            data_cmd2.Add("timestamp");
-                            data_cmd2.Add("timestamp with local time zone");
-                            data_cmd2.Add("timestamp with time zone");
-                            data_cmd2.Add("urowid");
-                            data_cmd2.Add("varchar2");
-                            data_cmd2.Add("xmltype");
-                            data_cmd2.Add("binary_double");
-                            data_cmd2.Add("binary_float");
-                            data_cmd2.Add("date");
-                            data_cmd2.Add("interval day");
-                            data_cmd2.Add("interval month");
-                            data_cmd2.Add("long");
+                            list_type.Add("bfile");
+                            list_type.Add("blob");
+                            list_type.Add("char");
+                            list_type.Add("clob");
+                            list_type.Add("date");
+                            list_type.Add("interval day to second");
+                            list_type.Add("interval day to month");
+                            list_type.Add("long");
+                            list_type.Add("long raw");
+                            list_type.Add("nclob");
+                            list_type.Add("nchar");
+                            list_type.Add("number");
+                            list_type.Add("nvarchar2");
+                            list_type.Add("raw");
+                            list_type.Add("ref cursor");
+                            list_type.Add("timestamp");
+                            list_type.Add("timestamp with local time zone");
+                            list_type.Add("timestamp with time zone");
+                            list_type.Add("urowid");
+                            list_type.Add("varchar2");
+                            list_type.Add("xmltype");
+                            list_type.Add("binary_double");
+                            list_type.Add("binary_float");
+                            list_type.Add("date");
+                            list_type.Add("interval day");
+                            list_type.Add("interval month");
+                            list_type.Add("long");
 
 
 
-                            while (MyReader.Read())
+                            while (sourceDataReader.Read())
                             {
                                 Application.DoEvents();
-                                name_collection_list.Add(MyReader[2].ToString());
-                                alldatatypelist.Add((MyReader[3].ToString()));
-                                alldatatypelist = alldatatypelist.ConvertAll(x => x.ToLower());
+                                column_name_list.Add(sourceDataReader[2].ToString());
+                                data_types.Add(sourceDataReader[3].ToString());
+                                data_types = data_types.ConvertAll(x => x.ToLower());
                             }
-                            MyReader.Dispose();
-                            identitycheck.Dispose();
-                            for (int msyreader = 0; msyreader < alldatatypelist.Count; msyreader++)
+                            sourceDataReader.Dispose();
+                            source_cmd.Dispose();
+                            for (int c = 0; c < data_types.Count; c++)
                             {
-                                if (data_cmd2.Contains(alldatatypelist[msyreader]))
+                                if (list_type.Contains(data_types[c]))
                                 {
-                                    if (alldatatypelist[msyreader] == "bfile")
+                                    if (data_types[c] == "bfile")
                                     {
-                                        dt.Columns.Add(name_collection_list[msyreader].ToString(), typeof(System.Byte[]));
+                                        dt.Columns.Add(column_name_list[c].ToString(), typeof(System.Byte[]));
                                     }
-                                    else if (alldatatypelist[msyreader] == "blob")
+                                    else if (data_types[c] == "blob")
                                     {
-                                        dt.Columns.Add(name_collection_list[msyreader].ToString(), typeof(System.Byte[]));
+                                        dt.Columns.Add(column_name_list[c].ToString(), typeof(System.Byte[]));
 
                                     }
-                                    else if (alldatatypelist[msyreader] == "raw")
+                                    else if (data_types[c] == "raw")
                                     {
-                                        dt.Columns.Add(name_collection_list[msyreader].ToString(), typeof(System.Byte[]));
+                                        dt.Columns.Add(column_name_list[c].ToString(), typeof(System.Byte[]));
 
                                     }
-                                    else if (alldatatypelist[msyreader] == "long raw")
+                                    else if (data_types[c] == "long raw")
                                     {
-                                        dt.Columns.Add(name_collection_list[msyreader].ToString(), typeof(System.Byte[]));
+                                        dt.Columns.Add(column_name_list[c].ToString(), typeof(System.Byte[]));
 
                                     }
-                                    else if (alldatatypelist[msyreader] == "binary_double")
+                                    else if (data_types[c] == "binary_double")
                                     {
-                                        dt.Columns.Add(name_collection_list[msyreader].ToString(), typeof(double));
+                                        dt.Columns.Add(column_name_list[c].ToString(), typeof(double));
 
                                     }
-                                    else if (alldatatypelist[msyreader] == "binary_float")
+                                    else if (data_types[c] == "binary_float")
                                     {
-                                        dt.Columns.Add(name_collection_list[msyreader].ToString(), typeof(System.Decimal));
+                                        dt.Columns.Add(column_name_list[c].ToString(), typeof(System.Decimal));
                                     }
-                                    else if (alldatatypelist[msyreader] == "char")
+                                    else if (data_types[c] == "char")
                                     {
-                                        dt.Columns.Add(name_collection_list[msyreader].ToString(), typeof(System.String));
+                                        dt.Columns.Add(column_name_list[c].ToString(), typeof(System.String));
 
                                     }
-                                    else if (alldatatypelist[msyreader] == "nchar")
+                                    else if (data_types[c] == "nchar")
                                     {
-                                        dt.Columns.Add(name_collection_list[msyreader].ToString(), typeof(System.String));
+                                        dt.Columns.Add(column_name_list[c].ToString(), typeof(System.String));
 
                                     }
-                                    else if (alldatatypelist[msyreader] == "clob")
+                                    else if (data_types[c] == "clob")
                                     {
-                                        dt.Columns.Add(name_collection_list[msyreader].ToString(), typeof(System.String));
+                                        dt.Columns.Add(column_name_list[c].ToString(), typeof(System.String));
 
                                     }
-                                    else if (alldatatypelist[msyreader] == "nclob")
+                                    else if (data_types[c] == "nclob")
                                     {
-                                        dt.Columns.Add(name_collection_list[msyreader].ToString(), typeof(System.String));
+                                        dt.Columns.Add(column_name_list[c].ToString(), typeof(System.String));
 
                                     }
-                                    else if (alldatatypelist[msyreader] == "long")
+                                    else if (data_types[c] == "long")
                                     {
 
-                                        dt.Columns.Add(name_collection_list[msyreader].ToString(), typeof(System.String));
-
-                                    }
-                                    else if (alldatatypelist[msyreader] == "nvarchar2")
-                                    {
-                                        dt.Columns.Add(name_collection_list[msyreader].ToString(), typeof(System.String));
+                                        dt.Columns.Add(column_name_list[c].ToString(), typeof(System.String));
 
                                     }
-                                    else if (alldatatypelist[msyreader] == "varchar2")
+                                    else if (data_types[c] == "nvarchar2")
                                     {
-                                        dt.Columns.Add(name_collection_list[msyreader].ToString(), typeof(System.String));
+                                        dt.Columns.Add(column_name_list[c].ToString(), typeof(System.String));
 
                                     }
-                                    else if (alldatatypelist[msyreader] == "urowid")
+                                    else if (data_types[c] == "varchar2")
                                     {
-                                        dt.Columns.Add(name_collection_list[msyreader].ToString(), typeof(System.String));
-                                    }
-                                    else if (alldatatypelist[msyreader] == "xmltype")
-                                    {
-                                        dt.Columns.Add(name_collection_list[msyreader].ToString(), typeof(System.String));
+                                        dt.Columns.Add(column_name_list[c].ToString(), typeof(System.String));
 
                                     }
-                                    else if (alldatatypelist[msyreader] == "number")
+                                    else if (data_types[c] == "urowid")
                                     {
-                                        dt.Columns.Add(name_collection_list[msyreader].ToString(), typeof(System.Double));
+                                        dt.Columns.Add(column_name_list[c].ToString(), typeof(System.String));
+                                    }
+                                    else if (data_types[c] == "xmltype")
+                                    {
+                                        dt.Columns.Add(column_name_list[c].ToString(), typeof(System.String));
 
                                     }
-
-                                    else if (alldatatypelist[msyreader] == "dec")
+                                    else if (data_types[c] == "number")
                                     {
-                                        dt.Columns.Add(name_collection_list[msyreader].ToString(), typeof(System.Double));
-
-                                    }
-                                    else if (alldatatypelist[msyreader] == "decimal")
-                                    {
-                                        dt.Columns.Add(name_collection_list[msyreader].ToString(), typeof(System.Decimal));
-
-                                    }
-                                    else if (alldatatypelist[msyreader] == "float")
-                                    {
-                                        dt.Columns.Add(name_collection_list[msyreader].ToString(), typeof(System.Double));
+                                        dt.Columns.Add(column_name_list[c].ToString(), typeof(System.Double));
 
                                     }
 
-                                    else if (alldatatypelist[msyreader] == "double")
+                                    else if (data_types[c] == "dec")
                                     {
-                                        dt.Columns.Add(name_collection_list[msyreader].ToString(), typeof(System.Double));
+                                        dt.Columns.Add(column_name_list[c].ToString(), typeof(System.Double));
 
                                     }
-                                    else if (alldatatypelist[msyreader] == "double precision")
+                                    else if (data_types[c] == "decimal")
                                     {
-                                        dt.Columns.Add(name_collection_list[msyreader].ToString(), typeof(System.Double));
+                                        dt.Columns.Add(column_name_list[c].ToString(), typeof(System.Decimal));
 
                                     }
-                                    else if (alldatatypelist[msyreader] == "int")
+                                    else if (data_types[c] == "float")
                                     {
-                                        dt.Columns.Add(name_collection_list[msyreader].ToString(), typeof(System.Double));
-
-                                    }
-                                    else if (alldatatypelist[msyreader] == "integer")
-                                    {
-                                        dt.Columns.Add(name_collection_list[msyreader].ToString(), typeof(System.Double));
-
-                                    }
-                                    else if (alldatatypelist[msyreader] == "real")
-                                    {
-                                        dt.Columns.Add(name_collection_list[msyreader].ToString(), typeof(System.Double));
-
-                                    }
-                                    else if (alldatatypelist[msyreader] == "smallint")
-                                    {
-                                        dt.Columns.Add(name_collection_list[msyreader].ToString(), typeof(System.Double));
-
-                                    }
-                                    else if (alldatatypelist[msyreader] == "date")
-                                    {
-                                        dt.Columns.Add(name_collection_list[msyreader].ToString(), typeof(System.DateTime));
-
-                                    }
-                                    else if (alldatatypelist[msyreader] == "datetime")
-                                    {
-                                        dt.Columns.Add(name_collection_list[msyreader].ToString(), typeof(System.DateTime));
-                                    }
-                                    else if (alldatatypelist[msyreader] == "timestamp")
-                                    {
-                                        dt.Columns.Add(name_collection_list[msyreader].ToString(), typeof(System.DateTime));
-
-                                    }
-                                    else if (alldatatypelist[msyreader] == "time")
-                                    {
-                                        dt.Columns.Add(name_collection_list[msyreader].ToString(), typeof(System.TimeSpan));
+                                        dt.Columns.Add(column_name_list[c].ToString(), typeof(System.Double));
 
                                     }
 
-                                    else if (alldatatypelist[msyreader] == "interval year to month")
+                                    else if (data_types[c] == "double")
                                     {
-                                        dt.Columns.Add(name_collection_list[msyreader].ToString(), typeof(System.String));
+                                        dt.Columns.Add(column_name_list[c].ToString(), typeof(System.Double));
 
                                     }
-                                    else if (alldatatypelist[msyreader] == "interval year to second")
+                                    else if (data_types[c] == "double precision")
                                     {
-                                        dt.Columns.Add(name_collection_list[msyreader].ToString(), typeof(System.String));
+                                        dt.Columns.Add(column_name_list[c].ToString(), typeof(System.Double));
+
+                                    }
+                                    else if (data_types[c] == "int")
+                                    {
+                                        dt.Columns.Add(column_name_list[c].ToString(), typeof(System.Double));
+
+                                    }
+                                    else if (data_types[c] == "integer")
+                                    {
+                                        dt.Columns.Add(column_name_list[c].ToString(), typeof(System.Double));
+
+                                    }
+                                    else if (data_types[c] == "real")
+                                    {
+                                        dt.Columns.Add(column_name_list[c].ToString(), typeof(System.Double));
+
+                                    }
+                                    else if (data_types[c] == "smallint")
+                                    {
+                                        dt.Columns.Add(column_name_list[c].ToString(), typeof(System.Double));
+
+                                    }
+                                    else if (data_types[c] == "date")
+                                    {
+                                        dt.Columns.Add(column_name_list[c].ToString(), typeof(System.DateTime));
+
+                                    }
+                                    else if (data_types[c] == "datetime")
+                                    {
+                                        dt.Columns.Add(column_name_list[c].ToString(), typeof(System.DateTime));
+                                    }
+                                    else if (data_types[c] == "timestamp")
+                                    {
+                                        dt.Columns.Add(column_name_list[c].ToString(), typeof(System.DateTime));
+
+                                    }
+                                    else if (data_types[c] == "time")
+                                    {
+                                        dt.Columns.Add(column_name_list[c].ToString(), typeof(System.TimeSpan));
+
+                                    }
+
+                                    else if (data_types[c] == "interval year to month")
+                                    {
+                                        dt.Columns.Add(column_name_list[c].ToString(), typeof(System.String));
+
+                                    }
+                                    else if (data_types[c] == "interval year to second")
+                                    {
+                                        dt.Columns.Add(column_name_list[c].ToString(), typeof(System.String));
 
                                     }
                                     else
                                     {
-                                        dt.Columns.Add(name_collection_list[msyreader].ToString(), typeof(System.String));
+                                        dt.Columns.Add(column_name_list[c].ToString(), typeof(System.String));
                                     }
                                 }
                                 else
                                 {
-                                    dt.Columns.Add(name_collection_list[msyreader].ToString(), typeof(System.String));
+                                    dt.Columns.Add(column_name_list[c].ToString(), typeof(System.String));
                                 }
                             }
                         }
@@ -483,233 +483,233 @@ namespace OracleToMySQL
                         cmd.Dispose();
                         da.Dispose();
                         #region MYSQL DATATYPES IN COLLECTIONS
-                        List<string> datatypelist = new List<string>();
-                        data_type_lst_previous = new ArrayList();
-                        data_type_lst_previous.Clear();
-                        column_count_pre = new ArrayList();
-                        column_count_pre.Clear();
+                        List<string> datatype = new List<string>();
+                        data_length = new ArrayList();
+                        data_length.Clear();
+                        column_name = new ArrayList();
+                        column_name.Clear();
 
-                        select_reader1 = null;
+                        Out_cmd = null;
 
-                        select_reader1 = new OracleCommand("SELECT * FROM all_tab_columns WHERE table_name=:tbl AND Owner=:own order by COLUMN_ID", n);
-                        select_reader1.BindByName = true;
-                        select_reader1.Parameters.Add("tbl", p_list[q_list]);
-                        select_reader1.Parameters.Add("own", connection_check.Oracle_Schema_name_details);
+                        Out_cmd = new OracleCommand("SELECT * FROM all_tab_columns WHERE table_name=:tbl AND Owner=:own order by COLUMN_ID", oracleConn);
+                        Out_cmd.BindByName = true;
+                        Out_cmd.Parameters.Add("tbl", tables[table_no]);
+                        Out_cmd.Parameters.Add("own", connection_check.Oracle_Schema_name_details);
 
-                        select_reader = select_reader1.ExecuteReader();
+                        Out_DataReader = Out_cmd.ExecuteReader();
 
-                        while (select_reader.Read())
+                        while (Out_DataReader.Read())
                         {
-                            column_count_pre.Add(select_reader[2].ToString());
-                            datatypelist.Add((select_reader[3].ToString()));
-                            datatypelist = datatypelist.ConvertAll(x => x.ToLower());
-                            data_type_lst_previous.Add(select_reader[6].ToString());
-                        }
-
-                        while (datatypelist.Contains("nchar"))
-                        {
-                            int index2 = datatypelist.IndexOf("nchar");
-                            datatypelist.RemoveAt(index2);
-                            datatypelist.Insert(index2, "char");
+                            column_name.Add(Out_DataReader[2].ToString());
+                            datatype.Add(Out_DataReader[3].ToString());
+                            datatype = datatype.ConvertAll(x => x.ToLower());
+                            data_length.Add(Out_DataReader[6].ToString());
                         }
 
-                        while (datatypelist.Contains("nvarchar2"))
+                        while (datatype.Contains("nchar"))
                         {
-                            int index3 = datatypelist.IndexOf("nvarchar2");
-                            datatypelist.RemoveAt(index3);
-                            datatypelist.Insert(index3, "varchar");
+                            int index = datatype.IndexOf("nchar");
+                            datatype.RemoveAt(index);
+                            datatype.Insert(index, "char");
                         }
 
-                        while (datatypelist.Contains("varchar2"))
+                        while (datatype.Contains("nvarchar2"))
                         {
-                            int index4 = datatypelist.IndexOf("varchar2");
-                            datatypelist.RemoveAt(index4);
-                            datatypelist.Insert(index4, "varchar");
+                            int index = datatype.IndexOf("nvarchar2");
+                            datatype.RemoveAt(index);
+                            datatype.Insert(index, "varchar");
                         }
 
-                        while (datatypelist.Contains("long"))
+                        while (datatype.Contains("varchar2"))
                         {
-                            int index5 = datatypelist.IndexOf("long");
-                            datatypelist.RemoveAt(index5);
-                            datatypelist.Insert(index5, "longtext");
+                            int index = datatype.IndexOf("varchar2");
+                            datatype.RemoveAt(index);
+                            datatype.Insert(index, "varchar");
                         }
 
-                        while (datatypelist.Contains("raw"))
+                        while (datatype.Contains("long"))
                         {
-                            int index6 = datatypelist.IndexOf("raw");
-                            datatypelist.RemoveAt(index6);
-                            datatypelist.Insert(index6, "varbinary");
-                        }
-                        while (datatypelist.Contains("long raw"))
-                        {
-                            int index7 = datatypelist.IndexOf("long raw");
-                            datatypelist.RemoveAt(index7);
-                            datatypelist.Insert(index7, "longblob");
-                        }
-                        while (datatypelist.Contains("number"))
-                        {
-                            int index8 = datatypelist.IndexOf("number");
-                            datatypelist.RemoveAt(index8);
-                            datatypelist.Insert(index8, "double");
-                        }
-                        while (datatypelist.Contains("numeric"))
-                        {
-                            int index9 = datatypelist.IndexOf("numeric");
-                            datatypelist.RemoveAt(index9);
-                            datatypelist.Insert(index9, "double");
+                            int index = datatype.IndexOf("long");
+                            datatype.RemoveAt(index);
+                            datatype.Insert(index, "longtext");
                         }
 
-                        while (datatypelist.Contains("float"))
+                        while (datatype.Contains("raw"))
                         {
-                            int index10 = datatypelist.IndexOf("float");
-                            datatypelist.RemoveAt(index10);
-                            datatypelist.Insert(index10, "double");
+                            int index = datatype.IndexOf("raw");
+                            datatype.RemoveAt(index);
+                            datatype.Insert(index, "varbinary");
+                        }
+                        while (datatype.Contains("long raw"))
+                        {
+                            int index = datatype.IndexOf("long raw");
+                            datatype.RemoveAt(index);
+                            datatype.Insert(index, "longblob");
+                        }
+                        while (datatype.Contains("number"))
+                        {
+                            int index = datatype.IndexOf("number");
+                            datatype.RemoveAt(index);
+                            datatype.Insert(index, "double");
+                        }
+                        while (datatype.Contains("numeric"))
+                        {
+                            int index = datatype.IndexOf("numeric");
+                            datatype.RemoveAt(index);
+                            datatype.Insert(index, "double");
                         }
 
-                        while (datatypelist.Contains("dec"))
+                        while (datatype.Contains("float"))
                         {
-                            int index11 = datatypelist.IndexOf("dec");
-                            datatypelist.RemoveAt(index11);
-                            datatypelist.Insert(index11, "double");
+                            int index = datatype.IndexOf("float");
+                            datatype.RemoveAt(index);
+                            datatype.Insert(index, "double");
+                        }
+
+                        while (datatype.Contains("dec"))
+                        {
+                            int index = datatype.IndexOf("dec");
+                            datatype.RemoveAt(index);
+                            datatype.Insert(index, "double");
 
                         }
 
-                        while (datatypelist.Contains("integer"))
+                        while (datatype.Contains("integer"))
                         {
-                            int index12 = datatypelist.IndexOf("integer");
-                            datatypelist.RemoveAt(index12);
-                            datatypelist.Insert(index12, "double");
+                            int index = datatype.IndexOf("integer");
+                            datatype.RemoveAt(index);
+                            datatype.Insert(index, "double");
                         }
-                        while (datatypelist.Contains("double precision"))
+                        while (datatype.Contains("double precision"))
                         {
-                            int index13 = datatypelist.IndexOf("double precision");
-                            datatypelist.RemoveAt(index13);
-                            datatypelist.Insert(index13, "double");
+                            int index = datatype.IndexOf("double precision");
+                            datatype.RemoveAt(index);
+                            datatype.Insert(index, "double");
                         }
-                        while (datatypelist.Contains("real"))
+                        while (datatype.Contains("real"))
                         {
-                            int index14 = datatypelist.IndexOf("real");
-                            datatypelist.RemoveAt(index14);
-                            datatypelist.Insert(index14, "double");
-                        }
-
-                        while (datatypelist.Contains("bfile"))
-                        {
-                            int index15 = datatypelist.IndexOf("bfile");
-                            datatypelist.RemoveAt(index15);
-                            datatypelist.Insert(index15, "longblob");
-                        }
-                        while (datatypelist.Contains("blob"))
-                        {
-                            int index16 = datatypelist.IndexOf("blob");
-                            datatypelist.RemoveAt(index16);
-                            datatypelist.Insert(index16, "longblob");
-                        }
-                        while (datatypelist.Contains("clob"))
-                        {
-                            int index17 = datatypelist.IndexOf("clob");
-                            datatypelist.RemoveAt(index17);
-                            datatypelist.Insert(index17, "longtext");
-                        }
-                        while (datatypelist.Contains("nclob"))
-                        {
-                            int index18 = datatypelist.IndexOf("nclob");
-                            datatypelist.RemoveAt(index18);
-                            datatypelist.Insert(index18, "longtext");
-
-                        }
-                        while (datatypelist.Contains("urowid"))
-                        {
-                            int index19 = datatypelist.IndexOf("urowid");
-                            datatypelist.RemoveAt(index19);
-                            datatypelist.Insert(index19, "text");
+                            int index = datatype.IndexOf("real");
+                            datatype.RemoveAt(index);
+                            datatype.Insert(index, "double");
                         }
 
-                        while (datatypelist.Contains("binary_float"))
+                        while (datatype.Contains("bfile"))
                         {
-                            int index20 = datatypelist.IndexOf("binary_float");
-                            datatypelist.RemoveAt(index20);
-                            datatypelist.Insert(index20, "text");
+                            int index = datatype.IndexOf("bfile");
+                            datatype.RemoveAt(index);
+                            datatype.Insert(index, "longblob");
                         }
-                        while (datatypelist.Contains("binary_double"))
+                        while (datatype.Contains("blob"))
                         {
-                            int index21 = datatypelist.IndexOf("binary_double");
-                            datatypelist.RemoveAt(index21);
-                            datatypelist.Insert(index21, "longtext");
+                            int index = datatype.IndexOf("blob");
+                            datatype.RemoveAt(index);
+                            datatype.Insert(index, "longblob");
                         }
-                        while (datatypelist.Contains("xmltype"))
+                        while (datatype.Contains("clob"))
                         {
-                            int index22 = datatypelist.IndexOf("xmltype");
-                            datatypelist.RemoveAt(index22);
-                            datatypelist.Insert(index22, "longtext");
+                            int index = datatype.IndexOf("clob");
+                            datatype.RemoveAt(index);
+                            datatype.Insert(index, "longtext");
                         }
-                        while (datatypelist.Contains("boolean"))
+                        while (datatype.Contains("nclob"))
                         {
-                            int index23 = datatypelist.IndexOf("boolean");
-                            datatypelist.RemoveAt(index23);
-                            datatypelist.Insert(index23, "tinyint");
+                            int index = datatype.IndexOf("nclob");
+                            datatype.RemoveAt(index);
+                            datatype.Insert(index, "longtext");
+
                         }
-                        while (datatypelist.Contains("pls_integer"))
+                        while (datatype.Contains("urowid"))
                         {
-                            int index24 = datatypelist.IndexOf("pls_integer");
-                            datatypelist.RemoveAt(index24);
-                            datatypelist.Insert(index24, "text");
+                            int index = datatype.IndexOf("urowid");
+                            datatype.RemoveAt(index);
+                            datatype.Insert(index, "text");
                         }
 
-                        while (datatypelist.Contains("binary_integer"))
+                        while (datatype.Contains("binary_float"))
                         {
-                            int index25 = datatypelist.IndexOf("binary_integer");
-                            datatypelist.RemoveAt(index25);
-                            datatypelist.Insert(index25, "text");
+                            int index = datatype.IndexOf("binary_float");
+                            datatype.RemoveAt(index);
+                            datatype.Insert(index, "text");
                         }
-                        while (datatypelist.Contains("mlslabel"))
+                        while (datatype.Contains("binary_double"))
                         {
-                            int index26 = datatypelist.IndexOf("mlslabel");
-                            datatypelist.RemoveAt(index26);
-                            datatypelist.Insert(index26, "text");
+                            int index = datatype.IndexOf("binary_double");
+                            datatype.RemoveAt(index);
+                            datatype.Insert(index, "longtext");
+                        }
+                        while (datatype.Contains("xmltype"))
+                        {
+                            int index = datatype.IndexOf("xmltype");
+                            datatype.RemoveAt(index);
+                            datatype.Insert(index, "longtext");
+                        }
+                        while (datatype.Contains("boolean"))
+                        {
+                            int index = datatype.IndexOf("boolean");
+                            datatype.RemoveAt(index);
+                            datatype.Insert(index, "tinyint");
+                        }
+                        while (datatype.Contains("pls_integer"))
+                        {
+                            int index = datatype.IndexOf("pls_integer");
+                            datatype.RemoveAt(index);
+                            datatype.Insert(index, "text");
+                        }
+
+                        while (datatype.Contains("binary_integer"))
+                        {
+                            int index = datatype.IndexOf("binary_integer");
+                            datatype.RemoveAt(index);
+                            datatype.Insert(index, "text");
+                        }
+                        while (datatype.Contains("mlslabel"))
+                        {
+                            int index = datatype.IndexOf("mlslabel");
+                            datatype.RemoveAt(index);
+                            datatype.Insert(index, "text");
                         }
                         #endregion
 
-                        select_reader.Dispose();
-                        select_reader1.Dispose();
-                        string reservedworddb = string.Empty;
-                        String tablenameescapeseq = string.Empty;
+                        Out_DataReader.Dispose();
+                        Out_cmd.Dispose();
+                        string createquery = string.Empty;
+                        String table_name = string.Empty;
                         if (connection_check.mysql_server_version_mode == 3)
                         {
-                            string input = p_list[q_list].ToString().TrimEnd();
+                            string invalidmyString = tables[table_no].ToString().TrimEnd();
                             Encoding enc_iso = Encoding.GetEncoding("Windows-1252");
                             Encoding utf = Encoding.UTF8;
-                            byte[] encodedbytes = utf.GetBytes(input);
-                            tablenameescapeseq = enc_iso.GetString(encodedbytes);
+                            byte[] encodedbytes = utf.GetBytes(invalidmyString);
+                            table_name = enc_iso.GetString(encodedbytes);
                             encodedbytes = null;
-                            input = string.Empty;
+                            invalidmyString = string.Empty;
                             
-                            if (checksinglequotes_regex.IsMatch(tablenameescapeseq))
+                            if (checksinglequotes_regex.IsMatch(table_name))
                             {
-                                tablenameescapeseq = tablenameescapeseq.Replace("'", "_").Replace(";", "_");
+                                table_name = table_name.Replace("'", "_").Replace(";", "_");
                             }
                         }
                         else
                         {
-                            tablenameescapeseq = p_list[q_list].ToString().TrimEnd();
-                            if (checksinglequotes_regex.IsMatch(tablenameescapeseq))
+                            table_name = tables[table_no].ToString().TrimEnd();
+                            if (checksinglequotes_regex.IsMatch(table_name))
                             {
-                                tablenameescapeseq = tablenameescapeseq.Replace("'", "_");
+                                table_name = table_name.Replace("'", "_");
                             }
                         }
                         
 
-                        reservedworddb = "Create Table  `" + destdb_name.Text.TrimEnd() + "`.`" + tablenameescapeseq + "` (";
+                        createquery = "Create Table  `" + destdb_name.Text.TrimEnd() + "`.`" + table_name + "` (";
 
-                        int cnt = dt.Columns.Count;
-                        int f = 0;
+                        int col_count = dt.Columns.Count;
+                        int col_no = 0;
 
                         foreach (DataColumn dc in dt.Columns)
                         {
-                            while (f < cnt)
+                            while (col_no < col_count)
                             {
-                                String columnname = column_count_pre[f].ToString().TrimEnd();
-                                String datatypename = datatypelist[f].ToString();
+                                String columnname = column_name[col_no].ToString().TrimEnd();
+                                String datatypename = datatype[col_no].ToString();
                                 try
                                 {
                                     if (columnname.Length > 64)
@@ -719,128 +719,128 @@ namespace OracleToMySQL
                                 }
                                 catch { }
 
-                                if (datatypelist[f] == "char" || datatypelist[f] == "varchar")
+                                if (datatype[col_no] == "char" || datatype[col_no] == "varchar")
                                 {
-                                    reservedworddb += " `" + columnname + "` " + datatypelist[f] + "(" + data_type_lst_previous[f] + ") ";
+                                    createquery += " `" + columnname + "` " + datatype[col_no] + "(" + data_length[col_no] + ") ";
                                 }
 
-                                else if (datatypelist[f] == "rowid")
+                                else if (datatype[col_no] == "rowid")
                                 {
                                     datatypename = "varchar";
-                                    reservedworddb += " `" + columnname + "` " + datatypename + "(18) ";
+                                    createquery += " `" + columnname + "` " + datatypename + "(18) ";
                                     datatypename = "";
                                 }
 
-                                else if (datatypelist[f] == "varbinary")
+                                else if (datatype[col_no] == "varbinary")
                                 {
-                                    reservedworddb += " `" + columnname + "` " + datatypelist[f] + "(" + data_type_lst_previous[f] + ") ";
+                                    createquery += " `" + columnname + "` " + datatype[col_no] + "(" + data_length[col_no] + ") ";
                                 }
 
                                 else if (datatypename.Contains("interval"))
                                 {
                                     datatypename = "varchar";
-                                    reservedworddb += " `" + columnname + "` " + datatypename + "(255) ";
+                                    createquery += " `" + columnname + "` " + datatypename + "(255) ";
                                     datatypename = "";
                                 }
 
                                 else if (datatypename.Contains("sdo_"))
                                 {
                                     datatypename = "varchar";
-                                    reservedworddb += " `" + columnname + "` " + datatypename + "(255) ";
+                                    createquery += " `" + columnname + "` " + datatypename + "(255) ";
                                     datatypename = "";
                                 }
 
                                 else if (datatypename.Contains("timestamp"))
                                 {
                                     datatypename = "datetime";
-                                    reservedworddb += " `" + columnname + "` " + datatypename + " ";
+                                    createquery += " `" + columnname + "` " + datatypename + " ";
                                     datatypename = "";
                                 }
 
-                                else if (datatypelist[f] == "double")
+                                else if (datatype[col_no] == "double")
                                 {
-                                    reservedworddb += " `" + columnname + "` " + datatypelist[f] + " ";
+                                    createquery += " `" + columnname + "` " + datatype[col_no] + " ";
                                 }
 
-                                else if (datatypelist[f] == "decimal")
+                                else if (datatype[col_no] == "decimal")
                                 {
-                                    reservedworddb += " `" + columnname + "` " + datatypelist[f] + " ";
+                                    createquery += " `" + columnname + "` " + datatype[col_no] + " ";
                                 }
                                 else if (datatypename.Contains("date"))
                                 {
                                     datatypename = "datetime";
-                                    reservedworddb += " `" + columnname + "` " + datatypename + " ";
+                                    createquery += " `" + columnname + "` " + datatypename + " ";
 
                                     datatypename = "";
                                 }
 
-                                else if (datatypelist[f] == "text")
+                                else if (datatype[col_no] == "text")
                                 {
-                                    reservedworddb += " `" + columnname + "` " + datatypelist[f] + " ";
+                                    createquery += " `" + columnname + "` " + datatype[col_no] + " ";
                                 }
-                                else if (datatypelist[f] == "longtext")
+                                else if (datatype[col_no] == "longtext")
                                 {
-                                    reservedworddb += " `" + columnname + "` " + datatypelist[f] + " ";
+                                    createquery += " `" + columnname + "` " + datatype[col_no] + " ";
                                 }
 
-                                else if (datatypelist[f] == "blob")
+                                else if (datatype[col_no] == "blob")
                                 {
-                                    reservedworddb += " `" + columnname + "` " + datatypelist[f] + " ";
+                                    createquery += " `" + columnname + "` " + datatype[col_no] + " ";
                                 }
-                                else if (datatypelist[f] == "longblob")
+                                else if (datatype[col_no] == "longblob")
                                 {
-                                    reservedworddb += " `" + columnname + "` " + datatypelist[f] + " ";
+                                    createquery += " `" + columnname + "` " + datatype[col_no] + " ";
                                 }
-                                else if (!(data_cmd2.Contains(datatypelist[f])))
+                                else if (!(list_type.Contains(datatype[col_no])))
                                 {
                                     datatypename = "varchar";
-                                    reservedworddb += " `" + columnname + "` " + datatypename + "(" + data_type_lst_previous[f] + ") ";
+                                    createquery += " `" + columnname + "` " + datatypename + "(" + data_length[col_no] + ") ";
                                     datatypename = "";
                                 }
 
                                 else
                                 {
-                                    reservedworddb += " `" + columnname + "` " + datatypelist[f] + "";
+                                    createquery += " `" + columnname + "` " + datatype[col_no] + "";
                                 }
                                 if (!dc.AllowDBNull)
                                 {
-                                    reservedworddb += " Not Null ";
-                                    reservedworddb += ",";
+                                    createquery += " Not Null ";
+                                    createquery += ",";
                                 }
                                 else if (dc.AllowDBNull)
                                 {
-                                    reservedworddb += " Null ";
-                                    reservedworddb += ",";
+                                    createquery += " Null ";
+                                    createquery += ",";
                                 }
                                 else
                                 {
-                                    reservedworddb += " ,";
+                                    createquery += " ,";
                                 }
 
 
-                                f++;
+                                col_no++;
                                 break;
                             }
                         }
 
-                        reservedworddb = reservedworddb.TrimEnd(',', '\n') ?? "";
-                        reservedworddb = reservedworddb.TrimEnd(',') + ")";
+                        createquery = createquery.TrimEnd(',', '\n');
+                        createquery = createquery.TrimEnd(',') + ")";
 
 
                         if (connection_check.mysql_server_version_mode >= 5)
                         {
-                            reservedworddb += "ENGINE = INNODB CHARACTER SET utf8 COLLATE utf8_bin;";
+                            createquery += "ENGINE = INNODB CHARACTER SET utf8 COLLATE utf8_bin;";
                         }
-                        reservedworddb = reservedworddb.Replace("(0)", "(254)");
-                        lblProg.Text = p_list[q_list].ToString().Replace("`", string.Empty).Replace("[", string.Empty).Replace("]", string.Empty) + ":-Table Conversion in progress, Please wait.";
-                        MySqlCommand myCmd = new MySqlCommand();
+                        createquery = createquery.Replace("(0)", "(254)");
+                        lblProg.Text = tables[table_no].ToString().Replace("`", string.Empty).Replace("[", string.Empty).Replace("]", string.Empty) + ":-Table Conversion in progress, Please wait.";
+                        MySqlCommand mysqlCmd = new MySqlCommand();
                         try
                         {
-                            myCmd.Connection = p;
-                            myCmd.CommandText = reservedworddb;
+                            mysqlCmd.Connection = mySqlCon;
+                            mysqlCmd.CommandText = createquery;
 
-                            myCmd.ExecuteNonQuery();
-                            reservedworddb = string.Empty;
+                            mysqlCmd.ExecuteNonQuery();
+                            createquery = string.Empty;
 
                             ArrayList pk_column_name = new ArrayList();
                             pk_column_name.Clear();
@@ -850,11 +850,11 @@ namespace OracleToMySQL
                             {
                                 try
                                 {
-                                    Oracle.DataAccess.Client.OracleCommand cwl_name_select;
-                                    OracleDataReader cwl_name_reader;
-                                    String strphone;
+                                    Oracle.DataAccess.Client.OracleCommand Out_cmd3;
+                                    OracleDataReader index_datareader;
+                                    String index_query;
 
-                                    cwl_name_select = new Oracle.DataAccess.Client.OracleCommand("SELECT distinct ac.constraint_name, acc.column_name, acc.position, atc.data_type, atc.data_length " +
+                                    Out_cmd3 = new Oracle.DataAccess.Client.OracleCommand("SELECT distinct ac.constraint_name, acc.column_name, acc.position, atc.data_type, atc.data_length " +
                                               " FROM all_constraints ac " +
                                                 "JOIN all_cons_columns acc " +
                                                     "ON (ac.CONSTRAINT_NAME = acc.CONSTRAINT_NAME) " +
@@ -863,62 +863,62 @@ namespace OracleToMySQL
                                                        "ac.table_name = atc.TABLE_NAME AND " +
                                                        "acc.COLUMN_NAME = atc.COLUMN_NAME)" +
                                             " WHERE ac.owner = :own AND ac.table_name = :tbl AND ac.constraint_type = 'P' " +
-                                            "ORDER BY acc.position", n);
-                                    cwl_name_select.Connection = n;
-                                    cwl_name_select.BindByName = true;
-                                    cwl_name_select.Parameters.Add("own", connection_check.Oracle_Schema_name_details);
-                                    cwl_name_select.Parameters.Add("tbl", p_list[q_list]);
+                                            "ORDER BY acc.position", oracleConn);
+                                    Out_cmd3.Connection = oracleConn;
+                                    Out_cmd3.BindByName = true;
+                                    Out_cmd3.Parameters.Add("own", connection_check.Oracle_Schema_name_details);
+                                    Out_cmd3.Parameters.Add("tbl", tables[table_no]);
 
                                     Application.DoEvents();
 
-                                    cwl_name_reader = cwl_name_select.ExecuteReader();
+                                    index_datareader = Out_cmd3.ExecuteReader();
 
-                                    strphone = string.Empty;
-                                    strphone = "Alter table `" + destdb_name.Text.TrimEnd() + "`.`" + tablenameescapeseq.Replace("`", string.Empty).TrimEnd() + "` ADD PRIMARY KEY (";
+                                    index_query = string.Empty;
+                                    index_query = "Alter table `" + destdb_name.Text.TrimEnd() + "`.`" + table_name.Replace("`", string.Empty).TrimEnd() + "` ADD PRIMARY KEY (";
 
-                                    ArrayList collectdatatypelength = new ArrayList();
-                                    collectdatatypelength.Clear();
+                                    ArrayList data_length_col = new ArrayList();
+                                    data_length_col.Clear();
 
-                                    while (cwl_name_reader.Read())
+                                    while (index_datareader.Read())
                                     {
-                                        pk_column_name.Add(cwl_name_reader[1].ToString().TrimEnd());
-                                        collectdatatypelength.Add(cwl_name_reader[4].ToString().TrimEnd());
+                                        pk_column_name.Add(index_datareader[1].ToString().TrimEnd());
+                                        data_length_col.Add(index_datareader[4].ToString().TrimEnd());
                                     }
 
-                                    for (int cwlname = 0; cwlname < pk_column_name.Count; cwlname++)
+                                    for (int pk_no = 0; pk_no < pk_column_name.Count; pk_no++)
                                     {
-                                        int thewidth = Convert.ToInt32(collectdatatypelength[cwlname]);
+                                        int length = Convert.ToInt32(data_length_col[pk_no]);
 
-                                        if (thewidth >= 255)
+                                        if (length >= 255)
                                         {
-                                            strphone = strphone + "`" + pk_column_name[cwlname] + "`" + "(255),";
+                                            index_query = index_query + "`" + pk_column_name[pk_no] + "`" + "(255),";
                                         }
                                         else
                                         {
-                                            strphone = strphone + "`" + pk_column_name[cwlname] + "`" + ",";
+                                            index_query = index_query + "`" + pk_column_name[pk_no] + "`" + ",";
                                         }
                                     }
-                                    strphone = strphone.TrimEnd(',') + ")";
+                                    index_query = index_query.TrimEnd(',') + ")";
 
-                                    strphone = strphone + " ,";
+                                    index_query = index_query + " ,";
 
-                                    strphone = strphone.TrimEnd(',');
+                                    index_query = index_query.TrimEnd(',');
 
-                                    MySqlCommand Command_Pass = new MySqlCommand(strphone, p);
+                                    MySqlCommand primary_key_cmd = new MySqlCommand(index_query, mySqlCon);
                                     try
                                     {
-                                        Command_Pass.ExecuteNonQuery();
-                                        Command_Pass.Dispose();
+                                        primary_key_cmd.ExecuteNonQuery();
+                                        primary_key_cmd.Dispose();
                                     }
                                     catch
                                     {
                                         Application.DoEvents();
-                                        Command_Pass.Dispose();
+                                        primary_key_cmd.Dispose();
                                     }
 
-                                    cwl_name_reader.Dispose();
-                                    cwl_name_select.Dispose();
-                                    strphone = "";
+                                    index_datareader.Dispose();
+                                    Out_cmd3.Dispose();
+                                    index_query = "";
                                 }
                                 catch (MySqlException ev) { Application.UseWaitCursor = false; }
                                 catch { Application.UseWaitCursor = false; }
@@ -932,71 +932,71 @@ namespace OracleToMySQL
                                 {
 
                                     Oracle.DataAccess.Client.OracleCommand MyCommand = new Oracle.DataAccess.Client.OracleCommand("select Distinct listagg(ic.column_name,' ,') Within group(Order by ic.COLUMN_POSITION) ,ic.index_name, listagg(ic.COLUMN_LENGTH,' ,') Within group(Order by ic.COLUMN_POSITION), i.uniqueness,i.OWNER,c.constraint_name, c.constraint_type from all_ind_columns ic, all_indexes i, all_constraints c where ic.index_name = i.index_name and i.index_name = c.index_name and i.table_name = :tbl and i.OWNER=:own and c.constraint_type='U' GROUP BY ic.index_name,i.uniqueness, i.OWNER,c.constraint_name, c.constraint_type");
-                                    MyCommand.Connection = n;
+                                    MyCommand.Connection = oracleConn;
                                     MyCommand.BindByName = true;
-                                    MyCommand.Parameters.Add("tbl", p_list[q_list]);
+                                    MyCommand.Parameters.Add("tbl", tables[table_no]);
                                     MyCommand.Parameters.Add("own", connection_check.Oracle_Schema_name_details);
 
-                                    OracleDataReader MyReader1 = MyCommand.ExecuteReader();
-                                    ArrayList query1 = new ArrayList();
-                                    query1.Clear();
-                                    string command = string.Empty;
+                                    OracleDataReader index_datareader2 = MyCommand.ExecuteReader();
+                                    ArrayList List_data = new ArrayList();
+                                    List_data.Clear();
+                                    string indexquery_Unique = string.Empty;
 
-                                    while (MyReader1.Read())
+                                    while (index_datareader2.Read())
                                     {
-                                        query1.Add(MyReader1[0]);
-                                        query1.Add(MyReader1[1]);
-                                        query1.Add(MyReader1[2]);
+                                        List_data.Add(index_datareader2[0]);
+                                        List_data.Add(index_datareader2[1]);
+                                        List_data.Add(index_datareader2[2]);
 
-                                        query1.Add((MyReader1[3].ToString().ToLower()));
+                                        List_data.Add((index_datareader2[3].ToString().ToLower()));
 
-                                        string colna = "";
-                                        string collen = "";
-                                        colna = query1[0].ToString();
-                                        collen = query1[2].ToString();
+                                        string column_names = "";
+                                        string column_lengths = "";
+                                        column_names = List_data[0].ToString();
+                                        column_lengths = List_data[2].ToString();
 
                                         try
                                         {
-                                            if (colna.Contains(","))
+                                            if (column_names.Contains(","))
                                             {
-                                                string[] patterncol = { "," };
-                                                String[] recolname = colna.Split(patterncol, StringSplitOptions.None);
-                                                String[] recollen = collen.Split(patterncol, StringSplitOptions.None);
+                                                string[] com = { "," };
+                                                String[] col_name_arr = column_names.Split(com, StringSplitOptions.None);
+                                                String[] col_length_arr = column_lengths.Split(com, StringSplitOptions.None);
 
-                                                String colnamelength = string.Empty;
-                                                int colname = 0;
-                                                for (colname = 0; colname < recolname.Length; colname++)
+                                                String newcoluni = string.Empty;
+                                                int kc = 0;
+                                                for (kc = 0; kc < col_name_arr.Length; kc++)
                                                 {
-                                                    int collengthint = int.Parse(recollen[colname].ToString());
-                                                    if (collengthint >= 256)
+                                                    int col_length = int.Parse(col_length_arr[kc].ToString());
+                                                    if (col_length >= 256)
                                                     {
-                                                        colnamelength = colnamelength + "`" + (recolname[colname].Replace(",", "")).TrimEnd() + "`(255),";
+                                                        newcoluni = newcoluni + "`" + (col_name_arr[kc].Replace(",", "")).TrimEnd() + "`(255),";
                                                     }
                                                     else
                                                     {
-                                                        colnamelength = colnamelength + "`" + (recolname[colname].Replace(",", "")).TrimEnd() + "`,";
+                                                        newcoluni = newcoluni + "`" + (col_name_arr[kc].Replace(",", "")).TrimEnd() + "`,";
                                                     }
                                                 }
-                                                colnamelength = colnamelength.TrimEnd(',', '\n') ?? "";
+                                                newcoluni = newcoluni.TrimEnd(',', '\n');
 
-                                                query1.RemoveAt(0);
-                                                query1.Insert(0, colnamelength);
+                                                List_data.RemoveAt(0);
+                                                List_data.Insert(0, newcoluni);
                                             }
                                             else
                                             {
                                                 try
                                                 {
-                                                    query1.RemoveAt(0);
-                                                    int ind = 0;
+                                                    List_data.RemoveAt(0);
+                                                    int length = 0;
 
-                                                    ind = int.Parse(collen);
-                                                    if (ind >= 256)
+                                                    length = int.Parse(column_lengths);
+                                                    if (length >= 256)
                                                     {
-                                                        query1.Insert(0, "`" + colna + "`" + "(255)");
+                                                        List_data.Insert(0, "`" + column_names + "`" + "(255)");
                                                     }
                                                     else
                                                     {
-                                                        query1.Insert(0, "`" + colna + "`");
+                                                        List_data.Insert(0, "`" + column_names + "`");
                                                     }
                                                 }
                                                 catch { }
@@ -1004,109 +1004,109 @@ namespace OracleToMySQL
                                         }
                                         catch { }
 
-                                        if (query1[1].ToString().Length > 64)
+                                        if (List_data[1].ToString().Length > 64)
                                         {
-                                            query1[1] = query1[1].ToString().Remove(63);
+                                            List_data[1] = List_data[1].ToString().Remove(63);
                                         }
 
-                                        if (!(query1[1].ToString().ToLower().Contains("pk") || query1[1].ToString().ToLower().Contains("_primary")))
+                                        if (!(List_data[1].ToString().ToLower().Contains("pk") || List_data[1].ToString().ToLower().Contains("_primary")))
                                         {
-                                            command = "CREATE unique INDEX `" + query1[1].ToString().ToLower() + "` ON `" + destdb_name.Text.TrimEnd() + "`.`" + tablenameescapeseq.Replace("`", string.Empty).TrimEnd() + "` (" + query1[0] + ");";
+                                            indexquery_Unique = "CREATE unique INDEX `" + List_data[1].ToString().ToLower() + "` ON `" + destdb_name.Text.TrimEnd() + "`.`" + table_name.Replace("`", string.Empty).TrimEnd() + "` (" + List_data[0] + ");";
                                         }
 
-                                        MySqlCommand myComm = new MySqlCommand();
-                                        myComm.Connection = p;
-                                        myComm.CommandText = command;
+                                        MySqlCommand unique_index_cmd = new MySqlCommand();
+                                        unique_index_cmd.Connection = mySqlCon;
+                                        unique_index_cmd.CommandText = indexquery_Unique;
 
                                         try
                                         {
-                                            myComm.ExecuteNonQuery();
+                                            unique_index_cmd.ExecuteNonQuery();
                                         }
                                         catch
                                         {
                                             Application.DoEvents();
                                         }
-                                        query1.Clear();
-                                        command = "";
+                                        List_data.Clear();
+                                        indexquery_Unique = "";
                                     }
 
-                                    MyReader1.Dispose();
+                                    index_datareader2.Dispose();
                                     MyCommand.Dispose();
                             #endregion
 
                             #region INDEXES
-                                    OracleDataReader MyReader;
+                                    OracleDataReader index_datareader4;
 
                                     MyCommand = new Oracle.DataAccess.Client.OracleCommand("SELECT c.index_owner, c.TABLE_NAME,  i.index_name,LISTAGG(c.column_name, ',') WITHIN GROUP (ORDER BY c.COLUMN_POSITION) as column_name ,i.uniqueness, LISTAGG(c.COLUMN_LENGTH, ',') WITHIN GROUP (ORDER BY c.COLUMN_POSITION) as COLUMN_LENGTH ,LISTAGG(c.column_position, ',') WITHIN GROUP (ORDER BY c.column_position) as position, i.tablespace_name ,LISTAGG(c.COLUMN_LENGTH, ',') WITHIN GROUP (ORDER BY c.COLUMN_LENGTH) as Column_len " +
                                                                                          "FROM all_ind_columns c, all_indexes i WHERE i.index_name = c.index_name AND i.table_owner = c.table_owner and c.TABLE_NAME=:tbl and c.index_owner=:own and i.uniqueness='NONUNIQUE' GROUP BY c.index_owner, c.TABLE_NAME, i.tablespace_name, i.uniqueness,  i.index_name");
-                                    MyCommand.Connection = n;
+                                    MyCommand.Connection = oracleConn;
                                     MyCommand.BindByName = true;
-                                    MyCommand.Parameters.Add("tbl", p_list[q_list]);
+                                    MyCommand.Parameters.Add("tbl", tables[table_no]);
                                     MyCommand.Parameters.Add("own", connection_check.Oracle_Schema_name_details);
 
                                     Application.DoEvents();
 
-                                    MyReader = MyCommand.ExecuteReader();
-                                    ArrayList query_result = new ArrayList();
-                                    query_result.Clear();
+                                    index_datareader4 = MyCommand.ExecuteReader();
+                                    ArrayList List_data4 = new ArrayList();
+                                    List_data4.Clear();
 
-                                    string command3 = string.Empty;
+                                    string nonunique_index_query = string.Empty;
 
-                                    while (MyReader.Read())
+                                    while (index_datareader4.Read())
                                     {
-                                        query_result.Add(MyReader[0]);
-                                        query_result.Add(MyReader[1]);
-                                        query_result.Add(MyReader[2]);
-                                        query_result.Add(MyReader[3]);
-                                        query_result.Add(MyReader[4]);
-                                        query_result.Add(MyReader[5]);
+                                        List_data4.Add(index_datareader4[0]);
+                                        List_data4.Add(index_datareader4[1]);
+                                        List_data4.Add(index_datareader4[2]);
+                                        List_data4.Add(index_datareader4[3]);
+                                        List_data4.Add(index_datareader4[4]);
+                                        List_data4.Add(index_datareader4[5]);
 
-                                        string test1 = "";
-                                        String test2 = "";
+                                        string column_names = "";
+                                        String column_lengths = "";
 
-                                        test1 = query_result[3].ToString();
-                                        test2 = query_result[5].ToString();
+                                        column_names = List_data4[3].ToString();
+                                        column_lengths = List_data4[5].ToString();
 
                                         try
                                         {
-                                            if (test1.Contains(","))
+                                            if (column_names.Contains(","))
                                             {
-                                                string[] pattern1 = { "," };
-                                                String[] words = test1.Split(pattern1, StringSplitOptions.None);
-                                                String[] words1 = test2.Split(pattern1, StringSplitOptions.None);
-                                                String column_len = string.Empty;
-                                                int i = 0;
-                                                for (i = 0; i < words.Length; i++)
+                                                string[] com = { "," };
+                                                String[] col_name_arr = column_names.Split(com, StringSplitOptions.None);
+                                                String[] col_length_arr = column_lengths.Split(com, StringSplitOptions.None);
+                                                String newcoluni = string.Empty;
+                                                int kc = 0;
+                                                for (kc = 0; kc < col_name_arr.Length; kc++)
                                                 {
-                                                    int ilen = int.Parse((words1[i]).ToString());
-                                                    if (ilen >= 255)
+                                                    int col_length = int.Parse((col_length_arr[kc]).ToString());
+                                                    if (col_length >= 255)
                                                     {
-                                                        column_len = column_len + "`" + (words[i].Replace(",", "")).TrimEnd() + "`(255),";
+                                                        newcoluni = newcoluni + "`" + (col_name_arr[kc].Replace(",", "")).TrimEnd() + "`(255),";
                                                     }
                                                     else
                                                     {
-                                                        column_len = column_len + "`" + (words[i].Replace(",", "")).TrimEnd() + "`,";
+                                                        newcoluni = newcoluni + "`" + (col_name_arr[kc].Replace(",", "")).TrimEnd() + "`,";
                                                     }
                                                 }
-                                                column_len = column_len.TrimEnd(',', '\n') ?? "";
+                                                newcoluni = newcoluni.TrimEnd(',', '\n');
 
-                                                query_result.RemoveAt(3);
-                                                query_result.Insert(3, column_len);
+                                                List_data4.RemoveAt(3);
+                                                List_data4.Insert(3, newcoluni);
 
                                             }
                                             else
                                             {
                                                 try
                                                 {
-                                                    query_result.RemoveAt(3);
-                                                    int ilen = int.Parse((test2).ToString());
-                                                    if (ilen >= 255)
+                                                    List_data4.RemoveAt(3);
+                                                    int length = int.Parse((column_lengths).ToString());
+                                                    if (length >= 255)
                                                     {
-                                                        query_result.Insert(3, "`" + test1 + "`" + "(255)");
+                                                        List_data4.Insert(3, "`" + column_names + "`" + "(255)");
                                                     }
                                                     else
                                                     {
-                                                        query_result.Insert(3, "`" + test1 + "`");
+                                                        List_data4.Insert(3, "`" + column_names + "`");
                                                     }
                                                 }
                                                 catch { }
@@ -1114,30 +1114,30 @@ namespace OracleToMySQL
                                         }
                                         catch { }
 
-                                        if (query_result[2].ToString().Length > 64)
+                                        if (List_data4[2].ToString().Length > 64)
                                         {
-                                            query_result[2] = query_result[2].ToString().Remove(63);
+                                            List_data4[2] = List_data4[2].ToString().Remove(63);
                                         }
 
-                                        if (query_result[4].ToString().ToLower().Contains("nonunique"))
+                                        if (List_data4[4].ToString().ToLower().Contains("nonunique"))
                                         {
-                                            command3 = "CREATE INDEX `" + query_result[2].ToString().ToLower() + "` ON `" + destdb_name.Text.TrimEnd() + "`.`" + tablenameescapeseq.Replace("`", string.Empty).TrimEnd() + "` (" + query_result[3] + ");";
+                                            nonunique_index_query = "CREATE INDEX `" + List_data4[2].ToString().ToLower() + "` ON `" + destdb_name.Text.TrimEnd() + "`.`" + table_name.Replace("`", string.Empty).TrimEnd() + "` (" + List_data4[3] + ");";
                                         }
 
-                                        MySqlCommand myComm3 = new MySqlCommand(command3, p);
+                                        MySqlCommand index_cmd = new MySqlCommand(nonunique_index_query, mySqlCon);
                                         try
                                         {
 
-                                            myComm3.ExecuteNonQuery();
+                                            index_cmd.ExecuteNonQuery();
                                         }
                                         catch
                                         {
                                             Application.DoEvents();
                                         }
-                                        query_result.Clear();
-                                        command3 = "";
+                                        List_data4.Clear();
+                                        nonunique_index_query = "";
                                     }
-                                    MyReader.Dispose();
+                                    index_datareader4.Dispose();
                                 }
                                 catch { }
                             }
@@ -1149,32 +1149,32 @@ namespace OracleToMySQL
                             }
 
                             #region ROWS COPYING
-                            if ((n.State) == ConnectionState.Closed)
+                            if ((oracleConn.State) == ConnectionState.Closed)
                             {
-                                n.Open();
+                                oracleConn.Open();
                             }
 
                             try
                             {
                                 label4.Text = "Be Patient while Calculating total Records....";
 
-                                OracleCommand cmdd = new Oracle.DataAccess.Client.OracleCommand();
-                                cmdd.CommandText = "Select count(*) from " + connection_check.Oracle_Schema_name_details + ".\"" + p_list[q_list] + "\"";
-                                cmdd.BindByName = true;
-                                cmdd.Connection = n;
+                                OracleCommand count_cmd = new Oracle.DataAccess.Client.OracleCommand();
+                                count_cmd.CommandText = "Select count(*) from " + connection_check.Oracle_Schema_name_details + ".\"" + tables[table_no] + "\"";
+                                count_cmd.BindByName = true;
+                                count_cmd.Connection = oracleConn;
                                 Application.DoEvents();
                                 count_rows = 0;
 
-                                OracleDataReader dr = cmdd.ExecuteReader();
-                                if (dr.HasRows)
+                                OracleDataReader count_reader = count_cmd.ExecuteReader();
+                                if (count_reader.HasRows)
                                 {
-                                    while (dr.Read())
+                                    while (count_reader.Read())
                                     {
-                                        count_rows = Convert.ToInt32(dr[0]);
+                                        count_rows = Convert.ToInt32(count_reader[0]);
                                     }
                                 }
-                                cmdd.Dispose();
-                                dr.Dispose();
+                                count_cmd.Dispose();
+                                count_reader.Dispose();
                             }
                             catch { }
 
@@ -1189,21 +1189,21 @@ namespace OracleToMySQL
 
                             if (count_rows != 0)
                             {
-                                Oracle.DataAccess.Client.OracleCommand myLocateTableCommand2 =
-                                 new Oracle.DataAccess.Client.OracleCommand("Select * from " +connection_check.Oracle_Schema_name_details + ".\"" + p_list[q_list] + "\"", n);
-                                    myLocateTableCommand2.InitialLONGFetchSize = -1;
-                                    myLocateTableCommand2.InitialLOBFetchSize = -1;
+                                Oracle.DataAccess.Client.OracleCommand rows_cmd =
+                                 new Oracle.DataAccess.Client.OracleCommand("Select * from " +connection_check.Oracle_Schema_name_details + ".\"" + tables[table_no] + "\"", oracleConn);
+                                    rows_cmd.InitialLONGFetchSize = -1;
+                                    rows_cmd.InitialLOBFetchSize = -1;
 
-                                OracleDataReader myDataReader1 = null;
-                                myDataReader1 = myLocateTableCommand2.ExecuteReader();
+                                OracleDataReader rows_reader = null;
+                                rows_reader = rows_cmd.ExecuteReader();
                                 Application.UseWaitCursor = false;
 
-                                int ir = 0;
-                                int ir2 = 0;
+                                int rows_done = 0;
+                                int rows_since_flush = 0;
 
-                                while (myDataReader1.Read())
+                                while (rows_reader.Read())
                                 {
-                                    ir2++;
+                                    rows_since_flush++;
                                     Convert_DB_Counter++;
 
                                     if (Convert_DB_Counter > 10)
@@ -1214,14 +1214,14 @@ namespace OracleToMySQL
                                     Application.UseWaitCursor = false;
                                     Application.DoEvents();
 
-                                    if (ir2 == 500)
+                                    if (rows_since_flush == 500)
                                     {
                                         if (connection_check.Oracle_Schema_name_details != "XDB")
                                         {
                                             MemoryManagement.FlushMemory();
 
                                         }
-                                        ir2 = 0;
+                                        rows_since_flush = 0;
                                     }
 
                                     if (values_verify == 1)
@@ -1238,7 +1238,7 @@ namespace OracleToMySQL
                                     {
                                         try
                                         {
-                                            DataRow ddrow = dt.NewRow();
+                                            DataRow dataRow = dt.NewRow();
 
                                             for (int c = 0; c < dt.Columns.Count; c++)
                                             {
@@ -1249,14 +1249,14 @@ namespace OracleToMySQL
                                                         try
                                                         {
                                                             Data_table_Datatype_change(ref dt);
-                                                            ddrow[c] = myDataReader1.GetOracleIntervalYM(c);
+                                                            dataRow[c] = rows_reader.GetOracleIntervalYM(c);
                                                         }
                                                         catch
                                                         {
                                                             try
                                                             {
                                                                 Application.DoEvents();
-                                                                ddrow[c] = myDataReader1.GetValue(c);
+                                                                dataRow[c] = rows_reader.GetValue(c);
                                                             }
                                                             catch { }
                                                         }
@@ -1265,21 +1265,21 @@ namespace OracleToMySQL
                                                     {
                                                         try
                                                         {
-                                                            ddrow[c] = myDataReader1.GetOracleIntervalYM(c);
+                                                            dataRow[c] = rows_reader.GetOracleIntervalYM(c);
                                                         }
                                                         catch
                                                         {
                                                             try
                                                             {
                                                                 Application.DoEvents();
-                                                                ddrow[c] = myDataReader1.GetValue(c);
+                                                                dataRow[c] = rows_reader.GetValue(c);
                                                             }
                                                             catch { }
                                                         }
                                                     }
                                                     else
                                                     {
-                                                        ddrow[c] = myDataReader1.GetValue(c);
+                                                        dataRow[c] = rows_reader.GetValue(c);
                                                     }
                                                 }
                                                 catch
@@ -1288,25 +1288,25 @@ namespace OracleToMySQL
                                                     {
                                                         if (dt.Columns[c].DataType.Name == "Decimal")
                                                         {
-                                                            OracleDecimal Decimal_value = myDataReader1.GetOracleDecimal(c);
-                                                            ddrow[c] = ((Decimal)(Double)Decimal_value.ToDouble());
+                                                            OracleDecimal Decimal_value = rows_reader.GetOracleDecimal(c);
+                                                            dataRow[c] = (Decimal)Decimal_value.ToDouble();
                                                         }
                                                     }
                                                     catch
                                                     {
                                                         try
                                                         {
-                                                            OracleDecimal Decimal_value = myDataReader1.GetOracleDecimal(c);
+                                                            OracleDecimal Decimal_value = rows_reader.GetOracleDecimal(c);
                                                             String val_dec = Decimal_value.ToString().Remove(17);
-                                                            ddrow[c] = val_dec;
+                                                            dataRow[c] = val_dec;
                                                         }
                                                         catch
                                                         { }
                                                     }
                                                 }
                                             }
-                                            dt.Rows.Add(ddrow);
-                                            ddrow = null;
+                                            dt.Rows.Add(dataRow);
+                                            dataRow = null;
                                             PostProcessData(ref dt);
 
                                         }
@@ -1315,10 +1315,10 @@ namespace OracleToMySQL
                                         foreach (DataRow dr in dt.Rows)
                                         {
 
-                                            label4.Text = "Table row conversion in progress:" + ir + "/" + count_rows;
-                                            progressBar2.Value = ir;
+                                            label4.Text = "Table row conversion in progress:" + rows_done + "/" + count_rows;
+                                            progressBar2.Value = rows_done;
                                             string populate_database_databasename = destdb_name.Text.TrimEnd();
-                                            string MyTableName = tablenameescapeseq.Replace("`", string.Empty).TrimEnd();
+                                            string MyTableName = table_name.Replace("`", string.Empty).TrimEnd();
 
                                             string insertDataCmd = "Insert Into `" + populate_database_databasename + "`.`" + MyTableName + "` Values (";
 
@@ -1407,12 +1407,12 @@ namespace OracleToMySQL
                                                     {
                                                         try
                                                         {
-                                                            DateTime dtt = DateTime.Parse(myColValue, CultureInfo.InvariantCulture);
-                                                            myColValue = dtt.ToString("yyyy-MM-dd");
-                                                            string innertime = dtt.ToString("HH:mm:ss");
+                                                            DateTime date_value = DateTime.Parse(myColValue, CultureInfo.InvariantCulture);
+                                                            myColValue = date_value.ToString("yyyy-MM-dd");
+                                                            string innertime = date_value.ToString("HH:mm:ss");
                                                             string[] array = myColValue.Split('-');
-                                                            int value = int.Parse(array[0]);
-                                                            if (value < 1753)
+                                                            int year = int.Parse(array[0]);
+                                                            if (year < 1753)
                                                             {
                                                                 insertDataCmd += "'1753-01-01'  ,";
                                                                 innertime = string.Empty;
@@ -1442,18 +1442,18 @@ namespace OracleToMySQL
                                                     {
                                                         try
                                                         {
-                                                            DateTime dtt = DateTime.Parse(myColValue, CultureInfo.InvariantCulture);
-                                                            string datestring = dtt.ToString("yyyy-MM-dd");
+                                                            DateTime date_value = DateTime.Parse(myColValue, CultureInfo.InvariantCulture);
+                                                            string datestring = date_value.ToString("yyyy-MM-dd");
                                                             string[] array = datestring.Split('-');
-                                                            int value = int.Parse(array[0]);
+                                                            int year = int.Parse(array[0]);
 
-                                                            if (value < 1753)
+                                                            if (year < 1753)
                                                             {
                                                                 insertDataCmd += "'1753-01-01' ,";
                                                             }
                                                             else
                                                             {
-                                                                myColValue = dtt.ToString("yyyy-MM-dd HH:mm:ss");
+                                                                myColValue = date_value.ToString("yyyy-MM-dd HH:mm:ss");
                                                                 myColValue = myColValue.Replace("PM", string.Empty).Replace("AM", string.Empty);
                                                                 insertDataCmd = insertDataCmd + " '" + myColValue + "' ,";
                                                             }
@@ -1570,36 +1570,36 @@ namespace OracleToMySQL
                                                 insertDataCmd = insertDataCmd.Replace("\\", "\\\\");
                                             }
 
-                                            MySqlCommand myDataCmd = new MySqlCommand(insertDataCmd, p);
+                                            MySqlCommand insert_cmd = new MySqlCommand(insertDataCmd, mySqlCon);
                                             try
                                             {
-                                                myDataCmd.ExecuteNonQuery();
-                                                myDataCmd.Dispose();
+                                                insert_cmd.ExecuteNonQuery();
+                                                insert_cmd.Dispose();
                                             }
-                                            catch (MySqlException b)
+                                            catch (MySqlException mysqlEx)
                                             {
-                                                myDataCmd.Dispose();
-                                                Conversion_failed(p_list[q_list], b);
-                                                if (b.Number == 1042 || b.Number == 0 || b.Number == 1149 || b.Number == 1146)
+                                                insert_cmd.Dispose();
+                                                Conversion_failed(tables[table_no], mysqlEx);
+                                                if (mysqlEx.Number == 1042 || mysqlEx.Number == 0 || mysqlEx.Number == 1149 || mysqlEx.Number == 1146)
                                                 {
                                                     Receiver_lost_connection = "1042";
                                                 }
                                             }
-                                            catch (OracleException ex1) { Conversion_failed(p_list[q_list], ex1); }
+                                            catch (OracleException ex1) { Conversion_failed(tables[table_no], ex1); }
                                             catch (Exception ex2)
                                             {
-                                                Conversion_failed(p_list[q_list], ex2);
+                                                Conversion_failed(tables[table_no], ex2);
                                             }
                                             insertDataCmd = string.Empty;
 
                                             break;
                                         }
-                                        ir++;
+                                        rows_done++;
                                         dt.Rows.Clear();
                                     }
                                     catch
                                     {
-                                        ir++;
+                                        rows_done++;
                                         dt.Rows.Clear();
                                     }
                                     if (Receiver_lost_connection == "1042")
@@ -1607,8 +1607,8 @@ namespace OracleToMySQL
                                         break;
                                     }
                                 }
-                                myLocateTableCommand2.Dispose();
-                                myDataReader1.Dispose();
+                                rows_cmd.Dispose();
+                                rows_reader.Dispose();
                             }
                             #endregion
                             label4.Text = "";
@@ -1616,21 +1616,21 @@ namespace OracleToMySQL
 
                         catch (OracleException ec)
                         {
-                            Conversion_failed(p_list[q_list], ec);
+                            Conversion_failed(tables[table_no], ec);
                         }
                         catch (MySqlException exx)
                         {
-                            Conversion_failed(p_list[q_list], exx);
+                            Conversion_failed(tables[table_no], exx);
                             if (exx.Number == 1042 || exx.Number == 0 || exx.Number == 1149 || exx.Number == 1146)
                             {
                                 Receiver_lost_connection = "1042";
                             }
                         }
-                        catch (Exception exc) { Conversion_failed(p_list[q_list], exc); }
+                        catch (Exception exc) { Conversion_failed(tables[table_no], exc); }
                     }
-                    catch (OracleException ex) { Conversion_failed(p_list[q_list], ex); }
-                    catch (MySqlException exe) { Conversion_failed(p_list[q_list], exe); }
-                    catch (Exception exc) { Conversion_failed(p_list[q_list], exc); }
+                    catch (OracleException ex) { Conversion_failed(tables[table_no], ex); }
+                    catch (MySqlException exe) { Conversion_failed(tables[table_no], exe); }
+                    catch (Exception exc) { Conversion_failed(tables[table_no], exc); }
 
 
                     dt.Clear();
@@ -1654,21 +1654,21 @@ namespace OracleToMySQL
 
                 try
                 {
-                    if (n.State == ConnectionState.Open)
+                    if (oracleConn.State == ConnectionState.Open)
                     {
-                        n.Close();
+                        oracleConn.Close();
                     }
-                    if ((n.State) == ConnectionState.Closed)
+                    if ((oracleConn.State) == ConnectionState.Closed)
                     {
-                        n.Open();
+                        oracleConn.Open();
                     }
-                    if (p.State == ConnectionState.Open)
+                    if (mySqlCon.State == ConnectionState.Open)
                     {
-                        p.Close();
+                        mySqlCon.Close();
                     }
-                    if ((p.State) == ConnectionState.Closed)
+                    if ((mySqlCon.State) == ConnectionState.Closed)
                     {
-                        p.Open();
+                        mySqlCon.Open();
                     }
                 }
                 catch { }
@@ -1677,11 +1677,11 @@ namespace OracleToMySQL
                 #region FOREIGN KEYS
                 if (label8.Text != "true3")
                 {
-                    string strphone = string.Empty;
-                    ArrayList Query_result = new ArrayList();
+                    string fkeyquery = string.Empty;
+                    ArrayList fkList = new ArrayList();
 
-                    MySqlCommand local = new MySqlCommand();
-                    local.Connection = p;
+                    MySqlCommand foreign_key_cmd = new MySqlCommand();
+                    foreign_key_cmd.Connection = mySqlCon;
 
                     try
                     {
@@ -1689,53 +1689,53 @@ namespace OracleToMySQL
 
                         MyCommand = new Oracle.DataAccess.Client.OracleCommand("SELECT a.constraint_name, a.table_name,LISTAGG(a.column_name, ',') WITHIN GROUP (ORDER BY a.position) as column_name, c.owner, c_pk.table_name as r_table_name,LISTAGG(b.column_name, ',') WITHIN GROUP (ORDER BY b.position) as r_column_name FROM all_cons_columns a JOIN all_constraints c ON a.owner = c.owner  AND a.constraint_name = c.constraint_name JOIN all_constraints c_pk ON c.r_owner = c_pk.owner  AND c.r_constraint_name = c_pk.constraint_name JOIN all_cons_columns b ON C_PK.owner = b.owner AND  C_PK.CONSTRAINT_NAME = b.constraint_name AND b.POSITION = a.POSITION  WHERE c.constraint_type = 'R' and c.OWNER=:own group by a.constraint_name,a.table_name,c.owner, c_pk.table_name");
                 
-                        MyCommand.Connection = n;
+                        MyCommand.Connection = oracleConn;
                         MyCommand.BindByName = true;
                         MyCommand.Parameters.Add("own", connection_check.Oracle_Schema_name_details);
 
-                        OracleDataReader MyReader2;
-                        MyReader2 = MyCommand.ExecuteReader();
+                        OracleDataReader index_datareader3;
+                        index_datareader3 = MyCommand.ExecuteReader();
 
-                        while (MyReader2.Read())
+                        while (index_datareader3.Read())
                         {
                             Application.DoEvents();
-                            Query_result.Add(MyReader2[0].ToString());
-                            Query_result.Add(MyReader2[1].ToString());
-                            Query_result.Add(MyReader2[2].ToString());
-                            Query_result.Add(MyReader2[4].ToString());
-                            Query_result.Add(MyReader2[5].ToString());
+                            fkList.Add(index_datareader3[0].ToString());
+                            fkList.Add(index_datareader3[1].ToString());
+                            fkList.Add(index_datareader3[2].ToString());
+                            fkList.Add(index_datareader3[4].ToString());
+                            fkList.Add(index_datareader3[5].ToString());
 
-                            strphone = "Alter table `" + Query_result[1].ToString().TrimEnd() + "` ADD CONSTRAINT `" + Query_result[0].ToString() + "`  FOREIGN KEY  (" + Query_result[2].ToString().TrimEnd() + ") REFERENCES `" + Query_result[3].ToString().TrimEnd() + "`(" + Query_result[4].ToString().TrimEnd() + ") ON DELETE CASCADE ON UPDATE CASCADE;";
+                            fkeyquery = "Alter table `" + fkList[1].ToString().TrimEnd() + "` ADD CONSTRAINT `" + fkList[0].ToString() + "`  FOREIGN KEY  (" + fkList[2].ToString().TrimEnd() + ") REFERENCES `" + fkList[3].ToString().TrimEnd() + "`(" + fkList[4].ToString().TrimEnd() + ") ON DELETE CASCADE ON UPDATE CASCADE;";
 
                             try
                             {
-                                local.Connection = p;
-                                local.CommandText = "Use `" + destdb_name.Text.TrimEnd() + "`;SET FOREIGN_KEY_CHECKS=0";
+                                foreign_key_cmd.Connection = mySqlCon;
+                                foreign_key_cmd.CommandText = "Use `" + destdb_name.Text.TrimEnd() + "`;SET FOREIGN_KEY_CHECKS=0";
                                 try
                                 {
-                                    local.ExecuteNonQuery();
+                                    foreign_key_cmd.ExecuteNonQuery();
                                 }
                                 catch
                                 {
                                     Application.DoEvents();
                                     Application.UseWaitCursor = false;
                                 }
-                                local.CommandText = strphone;
-                                local.ExecuteNonQuery();
-                                Query_result.Clear();
+                                foreign_key_cmd.CommandText = fkeyquery;
+                                foreign_key_cmd.ExecuteNonQuery();
+                                fkList.Clear();
                             }
                             catch
                             {
                                 Application.DoEvents();
                                 Application.UseWaitCursor = false;
-                                Query_result.Clear();
+                                fkList.Clear();
                             }
-                            strphone = string.Empty;
-                            Query_result.Clear();
+                            fkeyquery = string.Empty;
+                            fkList.Clear();
                         }
                         MyCommand.Dispose();
-                        MyReader2.Dispose();
-                        local.Dispose();
+                        index_datareader3.Dispose();
+                        foreign_key_cmd.Dispose();
                     }
                     catch { }
                 }
@@ -1756,22 +1756,22 @@ namespace OracleToMySQL
                 Table_Count.Text = "";
                 label4.Text = "";
 
-                p_list.Clear();
-                if ((n.State) == System.Data.ConnectionState.Open)
+                tables.Clear();
+                if ((oracleConn.State) == System.Data.ConnectionState.Open)
                 {
-                    n.Close();
-                    n.Dispose();
+                    oracleConn.Close();
+                    oracleConn.Dispose();
                 }
-                if ((p.State) == System.Data.ConnectionState.Open)
+                if ((mySqlCon.State) == System.Data.ConnectionState.Open)
                 {
-                    p.Close();
-                    p.Dispose();
+                    mySqlCon.Close();
+                    mySqlCon.Dispose();
                 }
             }
-            catch (MySqlException s)
+            catch (MySqlException ex)
             {
-                Conversion_failed(destdb_name.Text.TrimEnd(), s);
-                if (s.Number == 1042 || s.Number == 0 || s.Number == 1149 || s.Number == 1146)
+                Conversion_failed(destdb_name.Text.TrimEnd(), ex);
+                if (ex.Number == 1042 || ex.Number == 0 || ex.Number == 1149 || ex.Number == 1146)
                 {
                     Receiver_lost_connection = "1042";
                    
@@ -1791,9 +1791,9 @@ namespace OracleToMySQL
                 Table_Count.Text = "";
                 label4.Text = "";
             }
-            catch (Exception s)
+            catch (Exception ex)
             {
-                Conversion_failed(destdb_name.Text.TrimEnd(), s);
+                Conversion_failed(destdb_name.Text.TrimEnd(), ex);
                 Application.UseWaitCursor = false;
                 progressBar1.Hide();
                 progressBar2.Hide();
@@ -1811,8 +1811,8 @@ namespace OracleToMySQL
             }
             finally
             {
-                if (n != null) n.Dispose();
-                if (p != null) p.Dispose();
+                if (oracleConn != null) oracleConn.Dispose();
+                if (mySqlCon != null) mySqlCon.Dispose();
             }
             }
 
