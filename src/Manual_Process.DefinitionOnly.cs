@@ -44,19 +44,19 @@ namespace OracleToMySQL
                     }
                 }
                 connection_check.checked_views_total = views.Count;
-                int total_views = 0;
-                total_views = tables.Count;
-                int x = total_views;
+                int current_position = 0;
+                current_position = tables.Count;
+                int expected_position_view = current_position;
                 int final_total = 0;
                 final_total = tables.Count + views.Count;
                 for (int i = 0; i <= final_total - 1; i++)
                 {
                     try
                     {
-                        if (i == total_views)
+                        if (i == current_position)
                         {
-                            tables.Insert(i, views[i - x]);
-                            total_views = total_views + 1;
+                            tables.Insert(i, views[i - expected_position_view]);
+                            current_position = current_position + 1;
                         }
                     }
                     catch
@@ -64,8 +64,8 @@ namespace OracleToMySQL
                     }
                 }
                 connection_check.total_views = 0;
-                x = 0;
-                total_views = 0;
+                expected_position_view = 0;
+                current_position = 0;
                 views.Clear();
                 progressBar1.Minimum = 0;
                 progressBar1.Maximum = final_total;
@@ -74,7 +74,7 @@ namespace OracleToMySQL
                 {
                     values_tb = values_tb / 2;
                 }
-                Regex regex_date = new Regex(@"'");
+                Regex checksinglequotes_regex = new Regex(@"'");
                 for (int i = 0; i <= final_total - 1; i++)
                 {
                     Defination_counter++;
@@ -169,7 +169,7 @@ namespace OracleToMySQL
                             {
                                 System.Windows.Forms.Application.DoEvents();
                                 column_name_list.Add(sourceDataReader[2].ToString());
-                                data_types.Add((string)sourceDataReader[3].ToString());
+                                data_types.Add(sourceDataReader[3].ToString());
                                 data_types = data_types.ConvertAll(s => s.ToLower());
                             }
                             sourceDataReader.Dispose();
@@ -329,161 +329,161 @@ namespace OracleToMySQL
                         while (Out_DataReader.Read())
                         {
                             column_name.Add(Out_DataReader[2].ToString());
-                            datatype.Add((string)Out_DataReader[3].ToString());
+                            datatype.Add(Out_DataReader[3].ToString());
                             datatype = datatype.ConvertAll(s => s.ToLower());
-                            data_length.Add((string)Out_DataReader[6].ToString());
+                            data_length.Add(Out_DataReader[6].ToString());
                         }
-                        for (; datatype.Contains("nchar"); )
+                        while (datatype.Contains("nchar"))
                         {
                             int index = datatype.IndexOf("nchar");
                             datatype.RemoveAt(index);
                             datatype.Insert(index, "char");
                         }
-                        for (; datatype.Contains("nvarchar2"); )
+                        while (datatype.Contains("nvarchar2"))
                         {
                             int index = datatype.IndexOf("nvarchar2");
                             datatype.RemoveAt(index);
                             datatype.Insert(index, "varchar");
                         }
-                        for (; datatype.Contains("varchar2"); )
+                        while (datatype.Contains("varchar2"))
                         {
                             int index = datatype.IndexOf("varchar2");
                             datatype.RemoveAt(index);
                             datatype.Insert(index, "varchar");
                         }
-                        for (; datatype.Contains("long"); )
+                        while (datatype.Contains("long"))
                         {
                             int index = datatype.IndexOf("long");
                             datatype.RemoveAt(index);
                             datatype.Insert(index, "longtext");
                         }
-                        for (; datatype.Contains("raw"); )
+                        while (datatype.Contains("raw"))
                         {
                             int index = datatype.IndexOf("raw");
                             datatype.RemoveAt(index);
                             datatype.Insert(index, "varbinary");
                         }
-                        for (; datatype.Contains("long raw"); )
+                        while (datatype.Contains("long raw"))
                         {
                             int index = datatype.IndexOf("long raw");
                             datatype.RemoveAt(index);
                             datatype.Insert(index, "longblob");
                         }
-                        for (; datatype.Contains("number"); )
+                        while (datatype.Contains("number"))
                         {
                             int index = datatype.IndexOf("number");
                             datatype.RemoveAt(index);
                             datatype.Insert(index, "double");
                         }
-                        for (; datatype.Contains("numeric"); )
+                        while (datatype.Contains("numeric"))
                         {
                             int index = datatype.IndexOf("numeric");
                             datatype.RemoveAt(index);
                             datatype.Insert(index, "double");
                         }
-                        for (; datatype.Contains("float"); )
+                        while (datatype.Contains("float"))
                         {
                             int index = datatype.IndexOf("float");
                             datatype.RemoveAt(index);
                             datatype.Insert(index, "double");
                         }
-                        for (; datatype.Contains("dec"); )
+                        while (datatype.Contains("dec"))
                         {
                             int index = datatype.IndexOf("dec");
                             datatype.RemoveAt(index);
                             datatype.Insert(index, "double");
                         }
-                        for (; datatype.Contains("decimal"); )
+                        while (datatype.Contains("decimal"))
                         {
                             int index = datatype.IndexOf("decimal");
                             datatype.RemoveAt(index);
                             datatype.Insert(index, "double");
                         }
-                        for (; datatype.Contains("integer"); )
+                        while (datatype.Contains("integer"))
                         {
                             int index = datatype.IndexOf("integer");
                             datatype.RemoveAt(index);
                             datatype.Insert(index, "double");
                         }
-                        for (; datatype.Contains("double precision"); )
+                        while (datatype.Contains("double precision"))
                         {
                             int index = datatype.IndexOf("double precision");
                             datatype.RemoveAt(index);
                             datatype.Insert(index, "double");
                         }
-                        for (; datatype.Contains("real"); )
+                        while (datatype.Contains("real"))
                         {
                             int index = datatype.IndexOf("real");
                             datatype.RemoveAt(index);
                             datatype.Insert(index, "double");
                         }
-                        for (; datatype.Contains("bfile"); )
+                        while (datatype.Contains("bfile"))
                         {
                             int index = datatype.IndexOf("bfile");
                             datatype.RemoveAt(index);
                             datatype.Insert(index, "longblob");
                         }
-                        for (; datatype.Contains("blob"); )
+                        while (datatype.Contains("blob"))
                         {
                             int index = datatype.IndexOf("blob");
                             datatype.RemoveAt(index);
                             datatype.Insert(index, "longblob");
                         }
-                        for (; datatype.Contains("clob"); )
+                        while (datatype.Contains("clob"))
                         {
                             int index = datatype.IndexOf("clob");
                             datatype.RemoveAt(index);
                             datatype.Insert(index, "longtext");
                         }
-                        for (; datatype.Contains("nclob"); )
+                        while (datatype.Contains("nclob"))
                         {
                             int index = datatype.IndexOf("nclob");
                             datatype.RemoveAt(index);
                             datatype.Insert(index, "longtext");
                         }
-                        for (; datatype.Contains("urowid"); )
+                        while (datatype.Contains("urowid"))
                         {
                             int index = datatype.IndexOf("urowid");
                             datatype.RemoveAt(index);
                             datatype.Insert(index, "text");
                         }
-                        for (; datatype.Contains("binary_float"); )
+                        while (datatype.Contains("binary_float"))
                         {
                             int index = datatype.IndexOf("binary_float");
                             datatype.RemoveAt(index);
                             datatype.Insert(index, "text");
                         }
-                        for (; datatype.Contains("binary_double"); )
+                        while (datatype.Contains("binary_double"))
                         {
                             int index = datatype.IndexOf("binary_double");
                             datatype.RemoveAt(index);
                             datatype.Insert(index, "longtext");
                         }
-                        for (; datatype.Contains("xmltype"); )
+                        while (datatype.Contains("xmltype"))
                         {
                             int index = datatype.IndexOf("xmltype");
                             datatype.RemoveAt(index);
                             datatype.Insert(index, "longtext");
                         }
-                        for (; datatype.Contains("boolean"); )
+                        while (datatype.Contains("boolean"))
                         {
                             int index = datatype.IndexOf("boolean");
                             datatype.RemoveAt(index);
                             datatype.Insert(index, "tinyint");
                         }
-                        for (; datatype.Contains("pls_integer"); )
+                        while (datatype.Contains("pls_integer"))
                         {
                             int index = datatype.IndexOf("pls_integer");
                             datatype.RemoveAt(index);
                             datatype.Insert(index, "text");
                         }
-                        for (; datatype.Contains("binary_integer"); )
+                        while (datatype.Contains("binary_integer"))
                         {
                             int index = datatype.IndexOf("binary_integer");
                             datatype.RemoveAt(index);
                             datatype.Insert(index, "text");
                         }
-                        for (; datatype.Contains("mlslabel"); )
+                        while (datatype.Contains("mlslabel"))
                         {
                             int index = datatype.IndexOf("mlslabel");
                             datatype.RemoveAt(index);
@@ -503,7 +503,7 @@ namespace OracleToMySQL
                             table_name = iso.GetString(utfBytes);
                             utfBytes = null;
                             invalidmyString = string.Empty;
-                            if (regex_date.IsMatch(table_name))
+                            if (checksinglequotes_regex.IsMatch(table_name))
                             {
                                 table_name = table_name.Replace("'", "_").Replace(";", "_");
                             }
@@ -511,21 +511,21 @@ namespace OracleToMySQL
                         else
                         {
                             table_name = tables[i].ToString().TrimEnd();
-                            if (regex_date.IsMatch(table_name))
+                            if (checksinglequotes_regex.IsMatch(table_name))
                             {
                                 table_name = table_name.Replace("'", "_");
                             }
                         }
                         createquery = "Create Table  `" + destdb_name.Text.TrimEnd() + "`.`" + table_name + "` (";
                         int col_count = tabSchema.Columns.Count;
-                        int Count1 = 0;
+                        int col_no = 0;
                         foreach (DataColumn col in tabSchema.Columns)
                         {
-                            for (; Count1 < col_count; )
+                            while (col_no < col_count)
                             {
                                 //to avoid index error on 64 char.in MySql.
-                                string coln = column_name[Count1].ToString().TrimEnd();
-                                string coltype = datatype[Count1].ToString();
+                                string coln = column_name[col_no].ToString().TrimEnd();
+                                string coltype = datatype[col_no].ToString();
                                 try
                                 {
                                     if (coln.Length > 64)
@@ -536,19 +536,19 @@ namespace OracleToMySQL
                                 catch
                                 {
                                 }
-                                if (datatype[Count1] == "char" || datatype[Count1] == "varchar")
+                                if (datatype[col_no] == "char" || datatype[col_no] == "varchar")
                                 {
-                                    createquery = createquery + " `" + coln + "` " + datatype[Count1] + "(" + data_length[Count1] + ") ";
+                                    createquery = createquery + " `" + coln + "` " + datatype[col_no] + "(" + data_length[col_no] + ") ";
                                 }
-                                else if (datatype[Count1] == "rowid")
+                                else if (datatype[col_no] == "rowid")
                                 {
                                     coltype = "varchar";
                                     createquery = createquery + " `" + coln + "` " + coltype + "(18) ";
                                     coltype = "";
                                 }
-                                else if (datatype[Count1] == "varbinary")
+                                else if (datatype[col_no] == "varbinary")
                                 {
-                                    createquery = createquery + " `" + coln + "` " + datatype[Count1] + "(" + data_length[Count1] + ") ";
+                                    createquery = createquery + " `" + coln + "` " + datatype[col_no] + "(" + data_length[col_no] + ") ";
                                 }
                                 else if (coltype.Contains("interval"))
                                 {
@@ -568,9 +568,9 @@ namespace OracleToMySQL
                                     createquery = createquery + " `" + coln + "` " + coltype + " ";
                                     coltype = "";
                                 }
-                                else if (datatype[Count1] == "double")
+                                else if (datatype[col_no] == "double")
                                 {
-                                    createquery = createquery + " `" + coln + "` " + datatype[Count1] + " ";
+                                    createquery = createquery + " `" + coln + "` " + datatype[col_no] + " ";
                                 }
                                 else if (coltype.Contains("date"))
                                 {
@@ -578,31 +578,31 @@ namespace OracleToMySQL
                                     createquery = createquery + " `" + coln + "` " + coltype + " ";
                                     coltype = "";
                                 }
-                                else if (datatype[Count1] == "text")
+                                else if (datatype[col_no] == "text")
                                 {
-                                    createquery = createquery + " `" + coln + "` " + datatype[Count1] + " ";
+                                    createquery = createquery + " `" + coln + "` " + datatype[col_no] + " ";
                                 }
-                                else if (datatype[Count1] == "longtext")
+                                else if (datatype[col_no] == "longtext")
                                 {
-                                    createquery = createquery + " `" + coln + "` " + datatype[Count1] + " ";
+                                    createquery = createquery + " `" + coln + "` " + datatype[col_no] + " ";
                                 }
-                                else if (datatype[Count1] == "blob")
+                                else if (datatype[col_no] == "blob")
                                 {
-                                    createquery = createquery + " `" + coln + "` " + datatype[Count1] + " ";
+                                    createquery = createquery + " `" + coln + "` " + datatype[col_no] + " ";
                                 }
-                                else if (datatype[Count1] == "longblob")
+                                else if (datatype[col_no] == "longblob")
                                 {
-                                    createquery = createquery + " `" + coln + "` " + datatype[Count1] + " ";
+                                    createquery = createquery + " `" + coln + "` " + datatype[col_no] + " ";
                                 }
-                                else if (!list_type.Contains(datatype[Count1]))
+                                else if (!list_type.Contains(datatype[col_no]))
                                 {
                                     coltype = "varchar";
-                                    createquery = createquery + " `" + coln + "` " + coltype + "(" + data_length[Count1] + ") ";
+                                    createquery = createquery + " `" + coln + "` " + coltype + "(" + data_length[col_no] + ") ";
                                     coltype = "";
                                 }
                                 else
                                 {
-                                    createquery = createquery + " `" + coln + "` " + datatype[Count1] + "";
+                                    createquery = createquery + " `" + coln + "` " + datatype[col_no] + "";
                                 }
                                 if (col.AllowDBNull == false)
                                 {
@@ -618,7 +618,7 @@ namespace OracleToMySQL
                                 {
                                     createquery = createquery + " ,";
                                 }
-                                Count1 = Count1 + 1;
+                                col_no = col_no + 1;
                                 break;
                             }
                         }
@@ -638,8 +638,8 @@ namespace OracleToMySQL
                             mysqlCmd.CommandText = createquery;
                             mysqlCmd.ExecuteNonQuery();
                             createquery = string.Empty;
-                            ArrayList indexList = new ArrayList();
-                            indexList.Clear();
+                            ArrayList pk_column_name = new ArrayList();
+                            pk_column_name.Clear();
                             // For primary key Define
                             if (label8.Text != "true3")
                             {
@@ -658,27 +658,27 @@ namespace OracleToMySQL
                                     data_length_col.Clear();
                                     while (index_datareader.Read())
                                     {
-                                        indexList.Add(index_datareader[1].ToString().TrimEnd());
+                                        pk_column_name.Add(index_datareader[1].ToString().TrimEnd());
                                         data_length_col.Add(index_datareader[4].ToString().TrimEnd());
                                     }
-                                    for (int acb = 0; acb < indexList.Count; acb++)
+                                    for (int pk_no = 0; pk_no < pk_column_name.Count; pk_no++)
                                     {
-                                        int length = Convert.ToInt32(data_length_col[acb]);
+                                        int length = Convert.ToInt32(data_length_col[pk_no]);
                                         if (length >= 255)
                                         {
-                                            index_query = index_query + "`" + indexList[acb] + "`(255),";
+                                            index_query = index_query + "`" + pk_column_name[pk_no] + "`(255),";
                                         }
                                         else
                                         {
-                                            index_query = index_query + "`" + indexList[acb] + "`,";
+                                            index_query = index_query + "`" + pk_column_name[pk_no] + "`,";
                                         }
                                     }
                                     index_query = index_query.TrimEnd(',') + ")";
                                     index_query = index_query + " ,";
-                                    index_query = index_query.TrimEnd(','); MySqlCommand Mcmd88 = new MySqlCommand(index_query, mySqlCon);
+                                    index_query = index_query.TrimEnd(','); MySqlCommand primary_key_cmd = new MySqlCommand(index_query, mySqlCon);
                                     try
                                     {
-                                        Mcmd88.ExecuteNonQuery();
+                                        primary_key_cmd.ExecuteNonQuery();
                                     }
                                     catch
                                     {
@@ -714,26 +714,26 @@ namespace OracleToMySQL
                                     List_data.Clear();
                                     while (index_datareader2.Read())
                                     {
-                                        List_data.Add((object)index_datareader2[0]);
-                                        List_data.Add((object)index_datareader2[1]);
-                                        List_data.Add((object)index_datareader2[2]);
-                                        List_data.Add((object)index_datareader2[3].ToString().ToLower());
-                                        string column_len = "";
-                                        string column_len1 = "";
-                                        column_len = List_data[0].ToString();
-                                        column_len1 = List_data[2].ToString();
+                                        List_data.Add(index_datareader2[0]);
+                                        List_data.Add(index_datareader2[1]);
+                                        List_data.Add(index_datareader2[2]);
+                                        List_data.Add(index_datareader2[3].ToString().ToLower());
+                                        string column_names = "";
+                                        string column_lengths = "";
+                                        column_names = List_data[0].ToString();
+                                        column_lengths = List_data[2].ToString();
                                         try
                                         {
-                                            if (column_len.Contains(","))
+                                            if (column_names.Contains(","))
                                             {
                                                 string[] com = { "," };
-                                                string[] col_name_arr = column_len.Split(com, StringSplitOptions.None);
-                                                string[] col_length_arr = column_len1.Split(com, StringSplitOptions.None);
+                                                string[] col_name_arr = column_names.Split(com, StringSplitOptions.None);
+                                                string[] col_length_arr = column_lengths.Split(com, StringSplitOptions.None);
                                                 string newcoluni = string.Empty;
                                                 for (int kc = 0; kc < col_name_arr.Length; kc++)
                                                 {
-                                                    int y1 = int.Parse(col_length_arr[kc].ToString());
-                                                    if (y1 >= 256)
+                                                    int col_length = int.Parse(col_length_arr[kc].ToString());
+                                                    if (col_length >= 256)
                                                     {
                                                         newcoluni = newcoluni + "`" + (col_name_arr[kc].Replace(",", "")).TrimEnd() + "`(255),";
                                                     }
@@ -753,14 +753,14 @@ namespace OracleToMySQL
                                                 try
                                                 {
                                                     List_data.RemoveAt(0);
-                                                    int length = Int32.Parse(column_len1);
+                                                    int length = Int32.Parse(column_lengths);
                                                     if (length >= 256)
                                                     {
-                                                        List_data.Insert(0, "`" + column_len + "`(255)");
+                                                        List_data.Insert(0, "`" + column_names + "`(255)");
                                                     }
                                                     else
                                                     {
-                                                        List_data.Insert(0, "`" + column_len + "`");
+                                                        List_data.Insert(0, "`" + column_names + "`");
                                                     }
                                                 }
                                                 catch
@@ -780,12 +780,12 @@ namespace OracleToMySQL
                                         {
                                             indexquery_Unique = "CREATE unique INDEX `" + List_data[1].ToString().ToLower() + "` ON `" + destdb_name.Text.TrimEnd() + "`.`" + table_name.Replace("`", string.Empty).TrimEnd() + "` (" + List_data[0] + ");";
                                         }
-                                        MySqlCommand mysqlCmd2 = new MySqlCommand();
-                                        mysqlCmd2.Connection = mySqlCon;
-                                        mysqlCmd2.CommandText = indexquery_Unique;
+                                        MySqlCommand unique_index_cmd = new MySqlCommand();
+                                        unique_index_cmd.Connection = mySqlCon;
+                                        unique_index_cmd.CommandText = indexquery_Unique;
                                         try
                                         {
-                                            mysqlCmd2.ExecuteNonQuery();
+                                            unique_index_cmd.ExecuteNonQuery();
                                         }
                                         catch
                                         {
@@ -807,29 +807,29 @@ namespace OracleToMySQL
                                     List_data4.Clear();
                                     while (index_datareader4.Read())
                                     {
-                                        List_data4.Add((object)index_datareader4[0]);
-                                        List_data4.Add((object)index_datareader4[1]);
-                                        List_data4.Add((object)index_datareader4[2]);
-                                        List_data4.Add((object)index_datareader4[3]);
-                                        List_data4.Add((object)index_datareader4[4]);
-                                        List_data4.Add((object)index_datareader4[5]);
-                                        string unique_index_query = string.Empty;
-                                        string column_len2 = "";
-                                        string column_len3 = "";
-                                        column_len2 = List_data4[3].ToString();
-                                        column_len3 = List_data4[5].ToString();
+                                        List_data4.Add(index_datareader4[0]);
+                                        List_data4.Add(index_datareader4[1]);
+                                        List_data4.Add(index_datareader4[2]);
+                                        List_data4.Add(index_datareader4[3]);
+                                        List_data4.Add(index_datareader4[4]);
+                                        List_data4.Add(index_datareader4[5]);
+                                        string nonunique_index_query = string.Empty;
+                                        string column_names = "";
+                                        string column_lengths = "";
+                                        column_names = List_data4[3].ToString();
+                                        column_lengths = List_data4[5].ToString();
                                         try
                                         {
-                                            if (column_len2.Contains(","))
+                                            if (column_names.Contains(","))
                                             {
                                                 string[] com = { "," };
-                                                string[] col_name_arr = column_len2.Split(com, StringSplitOptions.None);
-                                                string[] col_length_arr = column_len3.Split(com, StringSplitOptions.None);
+                                                string[] col_name_arr = column_names.Split(com, StringSplitOptions.None);
+                                                string[] col_length_arr = column_lengths.Split(com, StringSplitOptions.None);
                                                 string newcoluni = string.Empty;
                                                 for (int kc = 0; kc < col_name_arr.Length; kc++)
                                                 {
-                                                    int y1 = int.Parse(col_length_arr[kc].ToString());
-                                                    if (y1 >= 256)
+                                                    int col_length = int.Parse(col_length_arr[kc].ToString());
+                                                    if (col_length >= 256)
                                                     {
                                                         newcoluni = newcoluni + "`" + (col_name_arr[kc].Replace(",", "")).TrimEnd() + "`(255),";
                                                     }
@@ -849,14 +849,14 @@ namespace OracleToMySQL
                                                 try
                                                 {
                                                     List_data4.RemoveAt(3);
-                                                    int length = Int32.Parse(column_len3);
+                                                    int length = Int32.Parse(column_lengths);
                                                     if (length >= 255)
                                                     {
-                                                        List_data4.Insert(3, "`" + column_len2 + "`(255)");
+                                                        List_data4.Insert(3, "`" + column_names + "`(255)");
                                                     }
                                                     else
                                                     {
-                                                        List_data4.Insert(3, "`" + column_len2 + "`");
+                                                        List_data4.Insert(3, "`" + column_names + "`");
                                                     }
                                                 }
                                                 catch
@@ -874,19 +874,19 @@ namespace OracleToMySQL
                                         }
                                         if (List_data4[4].ToString().ToLower().Contains("nonunique"))
                                         {
-                                            unique_index_query = "CREATE INDEX `" + List_data4[2].ToString().ToLower() + "` ON `" + destdb_name.Text.TrimEnd() + "`.`" + table_name.Replace("`", string.Empty).TrimEnd() + "` (" + List_data4[3] + ");";
+                                            nonunique_index_query = "CREATE INDEX `" + List_data4[2].ToString().ToLower() + "` ON `" + destdb_name.Text.TrimEnd() + "`.`" + table_name.Replace("`", string.Empty).TrimEnd() + "` (" + List_data4[3] + ");";
                                         }
-                                        MySqlCommand MsqlCmd9 = new MySqlCommand(unique_index_query, mySqlCon);
+                                        MySqlCommand index_cmd = new MySqlCommand(nonunique_index_query, mySqlCon);
                                         try
                                         {
-                                            MsqlCmd9.ExecuteNonQuery();
+                                            index_cmd.ExecuteNonQuery();
                                         }
                                         catch
                                         {
                                             System.Windows.Forms.Application.DoEvents();
                                         }
                                         List_data4.Clear();
-                                        unique_index_query = "";
+                                        nonunique_index_query = "";
                                     }
                                     Out_cmd4.Dispose();
                                     index_datareader4.Dispose();
@@ -932,7 +932,7 @@ namespace OracleToMySQL
                     }
                     tabSchema.Clear();
                     tabSchema.Dispose();
-                    if (connection_check.Oracle_Schema_name_details != "XDB") // ADDED NEW REQUIREMENT AS SOME READ TABLES CAUSE STOP PROGRAM
+                    if (connection_check.Oracle_Schema_name_details != "XDB") // not for XDB, as some of its tables stop the program when read
                     {
                         MemoryManagement.FlushMemory();
                     }
@@ -966,8 +966,8 @@ namespace OracleToMySQL
                 {
                     string fkeyquery = string.Empty;
                     ArrayList fkList = new ArrayList() { };
-                    MySqlCommand mysqlCmd3 = new MySqlCommand();
-                    mysqlCmd3.Connection = mySqlCon;
+                    MySqlCommand foreign_key_cmd = new MySqlCommand();
+                    foreign_key_cmd.Connection = mySqlCon;
                     try
                     {
                         OracleCommand Out_cmd1 = new OracleCommand();
@@ -979,27 +979,27 @@ namespace OracleToMySQL
                         while (index_datareader3.Read())
                         {
                             System.Windows.Forms.Application.DoEvents();
-                            fkList.Add((object)index_datareader3[0].ToString());
-                            fkList.Add((object)index_datareader3[1].ToString());
-                            fkList.Add((object)index_datareader3[2].ToString());
-                            fkList.Add((object)index_datareader3[4].ToString());
-                            fkList.Add((object)index_datareader3[5].ToString());
+                            fkList.Add(index_datareader3[0].ToString());
+                            fkList.Add(index_datareader3[1].ToString());
+                            fkList.Add(index_datareader3[2].ToString());
+                            fkList.Add(index_datareader3[4].ToString());
+                            fkList.Add(index_datareader3[5].ToString());
                             fkeyquery = "Alter table `" + fkList[1].ToString().TrimEnd() + "` ADD CONSTRAINT `" + fkList[0].ToString() + "`  FOREIGN KEY  (" + fkList[2].ToString().TrimEnd() + ") REFERENCES `" + fkList[3].ToString().TrimEnd() + "`(" + fkList[4].ToString().TrimEnd() + ") ON DELETE CASCADE ON UPDATE CASCADE;";
                             try
                             {
-                                mysqlCmd3.Connection = mySqlCon;
-                                mysqlCmd3.CommandText = "Use `" + destdb_name.Text.TrimEnd() + "`;SET FOREIGN_KEY_CHECKS=0";
+                                foreign_key_cmd.Connection = mySqlCon;
+                                foreign_key_cmd.CommandText = "Use `" + destdb_name.Text.TrimEnd() + "`;SET FOREIGN_KEY_CHECKS=0";
                                 try
                                 {
-                                    mysqlCmd3.ExecuteNonQuery();
+                                    foreign_key_cmd.ExecuteNonQuery();
                                 }
                                 catch
                                 {
                                     System.Windows.Forms.Application.DoEvents();
                                     Application.UseWaitCursor = false;
                                 }
-                                mysqlCmd3.CommandText = fkeyquery;
-                                mysqlCmd3.ExecuteNonQuery();
+                                foreign_key_cmd.CommandText = fkeyquery;
+                                foreign_key_cmd.ExecuteNonQuery();
                                 fkList.Clear();
                             }
                             catch
