@@ -920,7 +920,7 @@ namespace OracleToMySQL
                                     Out_cmd3.Dispose();
                                     index_query = "";
                                 }
-                                catch (MySqlException ev) { Application.UseWaitCursor = false; }
+                                catch (MySqlException) { Application.UseWaitCursor = false; }
                                 catch { Application.UseWaitCursor = false; }
                             }
                             #endregion
@@ -1580,15 +1580,15 @@ namespace OracleToMySQL
                                             {
                                                 insert_cmd.Dispose();
                                                 Conversion_failed(tables[table_no], mysqlEx);
-                                                if (mysqlEx.Number == 1042 || mysqlEx.Number == 0 || mysqlEx.Number == 1149 || mysqlEx.Number == 1146)
+                                                if (mysqlEx.Number == (int)MySqlErrorCode.UnableToConnectToHost || mysqlEx.Number == (int)MySqlErrorCode.None || mysqlEx.Number == (int)MySqlErrorCode.SyntaxError || mysqlEx.Number == (int)MySqlErrorCode.NoSuchTable)
                                                 {
                                                     Receiver_lost_connection = "1042";
                                                 }
                                             }
-                                            catch (OracleException ex1) { Conversion_failed(tables[table_no], ex1); }
-                                            catch (Exception ex2)
+                                            catch (OracleException ex) { Conversion_failed(tables[table_no], ex); }
+                                            catch (Exception ex)
                                             {
-                                                Conversion_failed(tables[table_no], ex2);
+                                                Conversion_failed(tables[table_no], ex);
                                             }
                                             insertDataCmd = string.Empty;
 
@@ -1614,23 +1614,23 @@ namespace OracleToMySQL
                             label4.Text = "";
                         }
 
-                        catch (OracleException ec)
+                        catch (OracleException ex)
                         {
-                            Conversion_failed(tables[table_no], ec);
+                            Conversion_failed(tables[table_no], ex);
                         }
-                        catch (MySqlException exx)
+                        catch (MySqlException mysqlEx)
                         {
-                            Conversion_failed(tables[table_no], exx);
-                            if (exx.Number == 1042 || exx.Number == 0 || exx.Number == 1149 || exx.Number == 1146)
+                            Conversion_failed(tables[table_no], mysqlEx);
+                            if (mysqlEx.Number == (int)MySqlErrorCode.UnableToConnectToHost || mysqlEx.Number == (int)MySqlErrorCode.None || mysqlEx.Number == (int)MySqlErrorCode.SyntaxError || mysqlEx.Number == (int)MySqlErrorCode.NoSuchTable)
                             {
                                 Receiver_lost_connection = "1042";
                             }
                         }
-                        catch (Exception exc) { Conversion_failed(tables[table_no], exc); }
+                        catch (Exception ex) { Conversion_failed(tables[table_no], ex); }
                     }
                     catch (OracleException ex) { Conversion_failed(tables[table_no], ex); }
-                    catch (MySqlException exe) { Conversion_failed(tables[table_no], exe); }
-                    catch (Exception exc) { Conversion_failed(tables[table_no], exc); }
+                    catch (MySqlException ex) { Conversion_failed(tables[table_no], ex); }
+                    catch (Exception ex) { Conversion_failed(tables[table_no], ex); }
 
 
                     dt.Clear();
@@ -1771,7 +1771,7 @@ namespace OracleToMySQL
             catch (MySqlException ex)
             {
                 Conversion_failed(destdb_name.Text.TrimEnd(), ex);
-                if (ex.Number == 1042 || ex.Number == 0 || ex.Number == 1149 || ex.Number == 1146)
+                if (ex.Number == (int)MySqlErrorCode.UnableToConnectToHost || ex.Number == (int)MySqlErrorCode.None || ex.Number == (int)MySqlErrorCode.SyntaxError || ex.Number == (int)MySqlErrorCode.NoSuchTable)
                 {
                     Receiver_lost_connection = "1042";
                    

@@ -236,7 +236,7 @@ namespace OracleToMySQL
 
         private void Manual_Process_Shown(object sender, EventArgs e)
         {
-            Thread thread = new Thread((ThreadStart)show_tables);
+            Thread thread = new Thread(show_tables);
             CheckForIllegalCrossThreadCalls = false;
             thread.Start();
             response_wait();
