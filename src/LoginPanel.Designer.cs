@@ -39,7 +39,7 @@ namespace OracleToMySQL
             this.lblmyid = new System.Windows.Forms.Label();
             this.lblmyserver = new System.Windows.Forms.Label();
             this.Contentpanel = new System.Windows.Forms.Panel();
-            this.MsAccess_panel = new System.Windows.Forms.GroupBox();
+            this.Oracle_panel = new System.Windows.Forms.GroupBox();
             this.Schema_refresh_btn = new System.Windows.Forms.Button();
             this.Oracle_Schema_cmb = new System.Windows.Forms.ComboBox();
             this.Schema_lbl = new System.Windows.Forms.Label();
@@ -62,7 +62,7 @@ namespace OracleToMySQL
             this.button1 = new System.Windows.Forms.Button();
             this.Mypanel.SuspendLayout();
             this.Contentpanel.SuspendLayout();
-            this.MsAccess_panel.SuspendLayout();
+            this.Oracle_panel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
             this.SuspendLayout();
             // 
@@ -175,7 +175,7 @@ namespace OracleToMySQL
             this.Contentpanel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.Contentpanel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(241)))), ((int)(((byte)(244)))), ((int)(((byte)(250)))));
             this.Contentpanel.Controls.Add(this.button1);
-            this.Contentpanel.Controls.Add(this.MsAccess_panel);
+            this.Contentpanel.Controls.Add(this.Oracle_panel);
             this.Contentpanel.Controls.Add(this.Contact);
             this.Contentpanel.Controls.Add(this.pictureBox1);
             this.Contentpanel.Controls.Add(this.Mypanel);
@@ -190,28 +190,28 @@ namespace OracleToMySQL
             this.Contentpanel.Size = new System.Drawing.Size(854, 576);
             this.Contentpanel.TabIndex = 0;
             // 
-            // MsAccess_panel
+            // Oracle_panel
             // 
-            this.MsAccess_panel.Controls.Add(this.Schema_refresh_btn);
-            this.MsAccess_panel.Controls.Add(this.Oracle_Schema_cmb);
-            this.MsAccess_panel.Controls.Add(this.Schema_lbl);
-            this.MsAccess_panel.Controls.Add(this.Oracle_Service_name);
-            this.MsAccess_panel.Controls.Add(this.Service_name_lbl);
-            this.MsAccess_panel.Controls.Add(this.Oracle_server_password_txt);
-            this.MsAccess_panel.Controls.Add(this.label2);
-            this.MsAccess_panel.Controls.Add(this.Oracle_server_user_name_txt);
-            this.MsAccess_panel.Controls.Add(this.Oracle_server_user_name_lbl);
-            this.MsAccess_panel.Controls.Add(this.Oracle_server_Port_txt);
-            this.MsAccess_panel.Controls.Add(this.Oracle_server_Port_lbl);
-            this.MsAccess_panel.Controls.Add(this.Oracle_server_name_txt);
-            this.MsAccess_panel.Controls.Add(this.Oracle_server_name_lbl);
-            this.MsAccess_panel.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.MsAccess_panel.Location = new System.Drawing.Point(21, 128);
-            this.MsAccess_panel.Name = "MsAccess_panel";
-            this.MsAccess_panel.Size = new System.Drawing.Size(346, 322);
-            this.MsAccess_panel.TabIndex = 17;
-            this.MsAccess_panel.TabStop = false;
-            this.MsAccess_panel.Text = "Oracle";
+            this.Oracle_panel.Controls.Add(this.Schema_refresh_btn);
+            this.Oracle_panel.Controls.Add(this.Oracle_Schema_cmb);
+            this.Oracle_panel.Controls.Add(this.Schema_lbl);
+            this.Oracle_panel.Controls.Add(this.Oracle_Service_name);
+            this.Oracle_panel.Controls.Add(this.Service_name_lbl);
+            this.Oracle_panel.Controls.Add(this.Oracle_server_password_txt);
+            this.Oracle_panel.Controls.Add(this.label2);
+            this.Oracle_panel.Controls.Add(this.Oracle_server_user_name_txt);
+            this.Oracle_panel.Controls.Add(this.Oracle_server_user_name_lbl);
+            this.Oracle_panel.Controls.Add(this.Oracle_server_Port_txt);
+            this.Oracle_panel.Controls.Add(this.Oracle_server_Port_lbl);
+            this.Oracle_panel.Controls.Add(this.Oracle_server_name_txt);
+            this.Oracle_panel.Controls.Add(this.Oracle_server_name_lbl);
+            this.Oracle_panel.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Oracle_panel.Location = new System.Drawing.Point(21, 128);
+            this.Oracle_panel.Name = "Oracle_panel";
+            this.Oracle_panel.Size = new System.Drawing.Size(346, 322);
+            this.Oracle_panel.TabIndex = 17;
+            this.Oracle_panel.TabStop = false;
+            this.Oracle_panel.Text = "Oracle";
             // 
             // Schema_refresh_btn
             // 
@@ -444,8 +444,8 @@ namespace OracleToMySQL
             this.Mypanel.ResumeLayout(false);
             this.Mypanel.PerformLayout();
             this.Contentpanel.ResumeLayout(false);
-            this.MsAccess_panel.ResumeLayout(false);
-            this.MsAccess_panel.PerformLayout();
+            this.Oracle_panel.ResumeLayout(false);
+            this.Oracle_panel.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
             this.ResumeLayout(false);
 
@@ -469,7 +469,7 @@ namespace OracleToMySQL
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Button Contact;
         private System.Windows.Forms.PictureBox pictureBox1;
-        private System.Windows.Forms.GroupBox MsAccess_panel;
+        private System.Windows.Forms.GroupBox Oracle_panel;
         private System.Windows.Forms.TextBox Oracle_server_name_txt;
         private System.Windows.Forms.Label Oracle_server_name_lbl;
         private System.Windows.Forms.TextBox Oracle_server_Port_txt;

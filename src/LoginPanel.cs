@@ -132,11 +132,11 @@ namespace OracleToMySQL
             {
                 if (ep.Message == string.Empty || ep.Message == null)
                 {
-                    connection_check.oledbConnection_Exception_message_login = "Could not connect to host/database. \n Error: ORA-12505: TNS:listener does not currently know of SID given in connect descriptor.";
+                    connection_check.Oracle_Exception_message_login = "Could not connect to host/database. \n Error: ORA-12505: TNS:listener does not currently know of SID given in connect descriptor.";
                 }
                 else
                 {
-                    connection_check.oledbConnection_Exception_message_login = ep.Message.ToString();
+                    connection_check.Oracle_Exception_message_login = ep.Message.ToString();
                 }
                 connection_check.plz_wait_properties = 1;
             }
@@ -199,7 +199,7 @@ namespace OracleToMySQL
 
 
                 pls_wait();
-                if (connection_check.oledbConnection_Exception_message_login == string.Empty || connection_check.oledbConnection_Exception_message_login == null)
+                if (connection_check.Oracle_Exception_message_login == string.Empty || connection_check.Oracle_Exception_message_login == null)
                 {
                     f2 = new Conversion_Rule();
                     connection_check.mysql_server_version_mode = Convert.ToInt32(version);
@@ -212,8 +212,8 @@ namespace OracleToMySQL
                 }
                 else
                 {
-                    MessageBox.Show(connection_check.oledbConnection_Exception_message_login, "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    connection_check.oledbConnection_Exception_message_login = "";
+                    MessageBox.Show(connection_check.Oracle_Exception_message_login, "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    connection_check.Oracle_Exception_message_login = "";
                 }
             }
             catch (Oracle.DataAccess.Client.OracleException eb)

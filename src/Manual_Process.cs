@@ -258,7 +258,7 @@ namespace OracleToMySQL
             }
             catch (Exception ep)
             {
-                connection_check.oledbConnection_Exception_message_login = ep.Message;
+                connection_check.Oracle_Exception_message_login = ep.Message;
             }
             connection_check.plz_wait_properties = 1;
         }
@@ -285,10 +285,10 @@ namespace OracleToMySQL
             Please_Wait pw = new Please_Wait();
             pw.ShowDialog();
             pw.Dispose();
-            if (!string.IsNullOrEmpty(connection_check.oledbConnection_Exception_message_login))
+            if (!string.IsNullOrEmpty(connection_check.Oracle_Exception_message_login))
             {
-                MessageBox.Show(connection_check.oledbConnection_Exception_message_login, "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                connection_check.oledbConnection_Exception_message_login = "";
+                MessageBox.Show(connection_check.Oracle_Exception_message_login, "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                connection_check.Oracle_Exception_message_login = "";
             }
         }
 

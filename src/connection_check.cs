@@ -15,7 +15,7 @@ namespace OracleToMySQL
         public static string mysqlusername_details;
         public static string mysqlpassword_details;
         public static string mysqlport_details;
-        public static string oledbConnection_Exception_message_login;
+        public static string Oracle_Exception_message_login;
         public static int plz_wait_properties;
         public static int mysql_server_version_mode;
         public static int total_views;
