@@ -161,18 +161,18 @@ namespace OracleToMySQL
             try
             {
                 Contact_us frm1 = new Contact_us();
-                bool a_q = false;
+                bool flag = false;
                 if (Application.OpenForms["Contact_us"] != null)
                 {
                     if (Application.OpenForms["Contact_us"].Text == "Help and Support")
-                        a_q = true;
-                    if (a_q)
+                        flag = true;
+                    if (flag)
                     {
                     }
                 }
                 else
                 {
-                    a_q = true;
+                    flag = true;
                     frm1.ShowDialog();
                 }
             }
@@ -335,19 +335,19 @@ namespace OracleToMySQL
         {
             try
             {
-                bool a_q = false;
+                bool flag = false;
                 BuyNow frm1 = new BuyNow();
                 if (Application.OpenForms["BuyNow"] != null)
                 {
                     if (Application.OpenForms["BuyNow"].Text == "Order Online")
-                        a_q = true;
-                    if (a_q)
+                        flag = true;
+                    if (flag)
                     {
                     }
                 }
                 else
                 {
-                    a_q = true;
+                    flag = true;
                     frm1.ShowDialog();
                 }
             }
