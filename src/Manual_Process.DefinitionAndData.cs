@@ -74,6 +74,12 @@ namespace OracleToMySQL
             }
         }
 
+        /*** The MySQL errors after which the conversion takes the connection as lost.***/
+        static bool Connection_lost(MySqlException ex)
+        {
+            return ex.Number == (int)MySqlErrorCode.UnableToConnectToHost || ex.Number == (int)MySqlErrorCode.None || ex.Number == (int)MySqlErrorCode.SyntaxError || ex.Number == (int)MySqlErrorCode.NoSuchTable;
+        }
+
         public void Convert_Database()
         {
             try
@@ -1580,7 +1586,7 @@ namespace OracleToMySQL
                                             {
                                                 insert_cmd.Dispose();
                                                 Conversion_failed(tables[table_no], mysqlEx);
-                                                if (mysqlEx.Number == (int)MySqlErrorCode.UnableToConnectToHost || mysqlEx.Number == (int)MySqlErrorCode.None || mysqlEx.Number == (int)MySqlErrorCode.SyntaxError || mysqlEx.Number == (int)MySqlErrorCode.NoSuchTable)
+                                                if (Connection_lost(mysqlEx))
                                                 {
                                                     Receiver_lost_connection = "1042";
                                                 }
@@ -1621,7 +1627,7 @@ namespace OracleToMySQL
                         catch (MySqlException mysqlEx)
                         {
                             Conversion_failed(tables[table_no], mysqlEx);
-                            if (mysqlEx.Number == (int)MySqlErrorCode.UnableToConnectToHost || mysqlEx.Number == (int)MySqlErrorCode.None || mysqlEx.Number == (int)MySqlErrorCode.SyntaxError || mysqlEx.Number == (int)MySqlErrorCode.NoSuchTable)
+                            if (Connection_lost(mysqlEx))
                             {
                                 Receiver_lost_connection = "1042";
                             }
@@ -1771,7 +1777,7 @@ namespace OracleToMySQL
             catch (MySqlException ex)
             {
                 Conversion_failed(destdb_name.Text.TrimEnd(), ex);
-                if (ex.Number == (int)MySqlErrorCode.UnableToConnectToHost || ex.Number == (int)MySqlErrorCode.None || ex.Number == (int)MySqlErrorCode.SyntaxError || ex.Number == (int)MySqlErrorCode.NoSuchTable)
+                if (Connection_lost(ex))
                 {
                     Receiver_lost_connection = "1042";
                    

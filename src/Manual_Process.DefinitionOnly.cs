@@ -908,7 +908,7 @@ namespace OracleToMySQL
                         catch (MySqlException mysqlEx)
                         {
                             Conversion_failed(tables[i], mysqlEx);
-                            if (mysqlEx.Number == (int)MySqlErrorCode.UnableToConnectToHost || mysqlEx.Number == (int)MySqlErrorCode.None || mysqlEx.Number == (int)MySqlErrorCode.SyntaxError || mysqlEx.Number == (int)MySqlErrorCode.NoSuchTable)//lost connection to mysql with 1042 etc no. may be without connection means connection has lost 
+                            if (Connection_lost(mysqlEx))//lost connection to mysql with 1042 etc no. may be without connection means connection has lost 
                             {
                                 Receiver_lost_connection = "1042";
                             }
@@ -1042,7 +1042,7 @@ namespace OracleToMySQL
             catch (MySqlException mysqlEx)
             {
                 Conversion_failed(destdb_name.Text.TrimEnd(), mysqlEx);
-                if (mysqlEx.Number == (int)MySqlErrorCode.UnableToConnectToHost || mysqlEx.Number == (int)MySqlErrorCode.None || mysqlEx.Number == (int)MySqlErrorCode.SyntaxError || mysqlEx.Number == (int)MySqlErrorCode.NoSuchTable)//lost connection to mysql with 1042 etc no. may be without connection means connection has lost 
+                if (Connection_lost(mysqlEx))//lost connection to mysql with 1042 etc no. may be without connection means connection has lost 
                 {
                     Receiver_lost_connection = "1042";
                 }

@@ -1297,7 +1297,7 @@ namespace OracleToMySQL
 											catch (MySqlException myex)
 											{
 												Conversion_failed(tables[l], myex);
-												if (myex.Number == (int)MySqlErrorCode.UnableToConnectToHost || myex.Number == (int)MySqlErrorCode.None || myex.Number == (int)MySqlErrorCode.SyntaxError || myex.Number == (int)MySqlErrorCode.NoSuchTable)
+												if (Connection_lost(myex))
 												{
 													Receiver_lost_connection = "1042";
 												}
@@ -1338,7 +1338,7 @@ namespace OracleToMySQL
 						catch (MySqlException myex)
 						{
 							Conversion_failed(tables[l], myex);
-							if (myex.Number == (int)MySqlErrorCode.UnableToConnectToHost || myex.Number == (int)MySqlErrorCode.None || myex.Number == (int)MySqlErrorCode.SyntaxError || myex.Number == (int)MySqlErrorCode.NoSuchTable)
+							if (Connection_lost(myex))
 							{
 								Receiver_lost_connection = "1042";
 							}
@@ -1477,7 +1477,7 @@ namespace OracleToMySQL
 			catch (MySqlException myex)
 			{
 				Conversion_failed(destdb_name.Text.TrimEnd(), myex);
-				if (myex.Number == (int)MySqlErrorCode.UnableToConnectToHost || myex.Number == (int)MySqlErrorCode.None || myex.Number == (int)MySqlErrorCode.SyntaxError || myex.Number == (int)MySqlErrorCode.NoSuchTable)
+				if (Connection_lost(myex))
 				{
 					Receiver_lost_connection = "1042";
 				}
