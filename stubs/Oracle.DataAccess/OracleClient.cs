@@ -20,6 +20,7 @@ namespace Oracle.DataAccess.Client
     public class OracleConnection : IDisposable
     {
         internal readonly MySqlConnection Server;
+        private readonly bool portIsNumber;
 
         // Data Source=(DESCRIPTION=...(HOST=h)(PORT=p)...(SERVICE_NAME=s));User Id=u;Password=w;
         public OracleConnection(string connectionString)
@@ -27,7 +28,9 @@ namespace Oracle.DataAccess.Client
             Func<string, string> part = pattern => Regex.Match(connectionString, pattern, RegexOptions.IgnoreCase).Groups[1].Value.Trim();
             MySqlConnectionStringBuilder builder = new MySqlConnectionStringBuilder();
             builder.Server = part(@"\(HOST=([^)]*)\)");
-            builder.Port = uint.Parse(part(@"\(PORT=([^)]*)\)"));
+            uint port;
+            portIsNumber = uint.TryParse(part(@"\(PORT=([^)]*)\)"), out port);
+            builder.Port = port;
             builder.Database = part(@"\(SERVICE_NAME=([^)]*)\)");
             builder.UserID = part(@"User Id=([^;]*)");
             builder.Password = part(@"Password=([^;]*)");
@@ -37,8 +40,13 @@ namespace Oracle.DataAccess.Client
 
         public ConnectionState State { get { return Server.State; } }
 
+        // As Oracle's client, reads the address only here: a port that is not a number fails to connect.
         public void Open()
         {
+            if (!portIsNumber)
+            {
+                throw new OracleException("The port in the address of the Oracle server is not a number.", null);
+            }
             try
             {
                 Server.Open();

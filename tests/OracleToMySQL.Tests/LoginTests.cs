@@ -45,6 +45,17 @@ namespace OracleToMySQL.Tests
         }
 
         [Fact]
+        public void An_oracle_port_that_is_not_a_number_shows_a_message_and_a_right_port_then_logs_in()
+        {
+            Form login = Ui.Login("hr", "abc");
+            Assert.Equal("The port in the address of the Oracle server is not a number.", Ui.Answer("OK"));
+            Assert.True(Ui.On(login, () => login.Visible));
+            Ui.Type(login, "Oracle_server_Port_txt", "3306");
+            Ui.Click(login, "btnnext");
+            Ui.Window("Conversion_Rule");
+        }
+
+        [Fact]
         public void Contact_and_buy_open_their_dialogs()
         {
             Ui.Show(() => new LoginPanel());

@@ -101,11 +101,11 @@ namespace OracleToMySQL.Tests
         }
 
         // Fills the login window with the sample's accounts (MariaDB plays both servers) and clicks Connect.
-        public static Form Login(string oraclePassword)
+        public static Form Login(string oraclePassword, string oraclePort = "3306")
         {
             Show(() => new LoginPanel());
             Form login = Window("LoginPanel");
-            Type(login, "Oracle_server_Port_txt", "3306");
+            Type(login, "Oracle_server_Port_txt", oraclePort);
             Type(login, "Oracle_server_user_name_txt", "hr");
             Type(login, "Oracle_server_password_txt", oraclePassword);
             Type(login, "txtmyid", "converter");
